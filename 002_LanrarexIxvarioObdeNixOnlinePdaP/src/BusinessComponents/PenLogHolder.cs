@@ -5,8 +5,6 @@ using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.Properties;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents.DataAccess;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
 {

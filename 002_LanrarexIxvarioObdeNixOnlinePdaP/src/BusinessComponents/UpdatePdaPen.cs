@@ -1,5 +1,4 @@
 using BE=Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities;
-using WS=Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.WebserviceProxy;
 using System.Web.Services.Protocols;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents

@@ -2,9 +2,13 @@ using System;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
 {
-    internal class ActualNetworkStatusChangedEventArgs : EventArgs
+	/// <summary>
+	/// Summary description for ActualNetworkStatusChangedEventArgs.
+	/// </summary>
+	public class ActualNetworkStatusChangedEventArgs : EventArgs
 	{
 		private NetworkStatus newNetworkStatus;
+		private bool isActive;
 
         /// <summary>
         /// Create ActualNetworkStatusChangedEventArgs
@@ -13,6 +17,28 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
         public ActualNetworkStatusChangedEventArgs(NetworkStatus newNetworkStatus)
 		{
 			NewNetworkStatus = newNetworkStatus;
+		}
+
+		/// <summary>
+		/// Records the status that was switched to. IsActive can be changed afterwards, but
+		/// NewNetworkStatus cannot.
+		/// </summary>
+		public ActualNetworkStatusChangedEventArgs(NetworkStatus newNetworkStatus, 
+			bool isActive)
+		{
+			this.newNetworkStatus = newNetworkStatus;
+			this.isActive = isActive;
+		}
+		public bool IsActive
+		{
+			get
+			{
+				return this.isActive;
+			}
+			set
+			{
+				this.isActive = value;
+			}
 		}
 
         /// <summary>

@@ -76,6 +76,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
 		OnlineDisconnectedFromImportExportServer,
 		OnlineDisconnectedFromPbdServer,
 		Offline,
+		OnlineConnectedToImportExportServer = Online,
 	}
 
 	public enum PdaPenlogType

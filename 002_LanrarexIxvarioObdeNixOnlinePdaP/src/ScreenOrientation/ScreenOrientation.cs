@@ -316,6 +316,7 @@ namespace ScreenOrientation
 
     public class ScreenMode
     {
+	public const int PORTRAIT = 0;
 
 	[DllImport("coredll.dll", EntryPoint="ChangeDisplaySettingsEx")]
 	internal static extern CDSRet ChangeDisplaySettingsEx(string lpszDeviceName,

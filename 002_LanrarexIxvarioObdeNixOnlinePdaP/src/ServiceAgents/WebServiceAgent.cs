@@ -199,7 +199,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 				//WebService Authenticate Pda User
 				AuthenticatePdaUser authenticatePdaUser = new AuthenticatePdaUser();
 				authenticatePdaUser.UserName = userName;
-				authenticatePdaUser.PassWord = (new UnicodeEncoding()).GetBytes((new Encrypter()).EncryptString(password,cryptKey));
+				authenticatePdaUser.PassWord = (new UnicodeEncoding()).GetBytes((new CryptionHandler(cryptKey, cryptKey)).Encrypt(password));
 				obdeNixWebService.AuthenticatePdaUserValue = authenticatePdaUser;
 			
 				return obdeNixWebService.logon(farmId, controllerId);

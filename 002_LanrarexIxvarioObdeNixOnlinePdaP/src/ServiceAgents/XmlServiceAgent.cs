@@ -31,7 +31,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
         //for writing in a separated thread
         private bool savingPenDataXmlDocThreadRunning;
         private Thread savePenDataXmlDoc;
-        private Encrypter encrypter = new Encrypter();
+        private CryptionHandler encrypter = new CryptionHandler(cryptKey, cryptKey);
 
         private string pdaSettingsXmlFileURL = "\\Resources\\PdaSettings.xml";
         private string processControllerXmlFileURL = "\\Resources\\ProcessControllerData.xml";
@@ -167,7 +167,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
                         password = userNode["Password"].InnerText;
                         try
                         {
-                            userData.Password = this.encrypter.Decrypt(password, cryptKey);
+                            userData.Password = this.encrypter.Decrypt(password);
                         }
                         catch (FormatException fe)
                         {

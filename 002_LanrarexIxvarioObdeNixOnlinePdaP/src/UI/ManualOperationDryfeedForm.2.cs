@@ -1,8 +1,5 @@
 using System;
 using System.Drawing;
-using Lanrarex.Ixvario.ObdeNixSharedComponents;
-using Lanrarex.Ixvario.ObdeNixSharedComponents.IOInterfaceTypes;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.Controller;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 {

@@ -4,17 +4,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.ObdeNixPdaConfiguration;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Localization;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.CommunicationEntities;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BLL;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Localization.Domain;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
-using EventController = Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BLL.EventController;
-using LocalizationController = Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Localization.LocalizationController;
-using ReportMessageDialog = Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI.DevicesAndOperations.ReportMessageDialog;
-using PopupImageHelper = Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI.Misc.PopupImageHelper;
 
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents;
 

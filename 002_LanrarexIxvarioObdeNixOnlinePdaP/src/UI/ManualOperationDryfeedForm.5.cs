@@ -3,15 +3,14 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections;
 
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.Misc;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI.Misc;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessWorkflow;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents;
 
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities;
+using AlarmStatus = Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities.AlarmStatus;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 {

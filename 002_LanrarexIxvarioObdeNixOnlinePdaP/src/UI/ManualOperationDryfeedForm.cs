@@ -3,13 +3,6 @@ using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
 using System.Threading;
 
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Core;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Core.Data;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Core.Data.Communication;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Core.Data.Communication.AcTrack;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Core.Data.Communication.Mixer;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Core.Data.Communication.Printer;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.Core.Data.Communication.Equipment;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 {

@@ -9,6 +9,7 @@ using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
+using AlarmStatus = Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities.AlarmStatus;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 {

@@ -6,17 +6,16 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Threading;
 
-using Lanrarex.Ixvario.ObdeNixOnlinePda.UI;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessWorkflow;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents;
-using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Xmldataset;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
 using Control = System.Windows.Forms.Control;
 
 using C1.Win.C1FlexGrid;
 using Microsoft.WindowsCE.Forms;
+using AlarmStatus = Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities.AlarmStatus;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 {

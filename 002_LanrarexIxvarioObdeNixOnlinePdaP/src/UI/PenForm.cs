@@ -367,10 +367,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             this.cbFilterCombiner.DataSource = arrayList;
 
             Hashtable grid = new Hashtable();
-            grid.Add(CustomGrid.StringParameter.Clear, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.Clear.ToString()));
-            grid.Add(CustomGrid.StringParameter.Column, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.Column.ToString()));
-            grid.Add(CustomGrid.StringParameter.Image, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.Image.ToString()));
-            grid.Add(CustomGrid.StringParameter.Sum, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.Sum.ToString()));
+            grid.Add(CustomGrid.StringParameter.ShowHideContextMenuItem, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.ShowHideContextMenuItem.ToString()));
+            grid.Add(CustomGrid.StringParameter.AutoColSizeContextMenuItem, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.AutoColSizeContextMenuItem.ToString()));
+            grid.Add(CustomGrid.StringParameter.ShowHideDialogFormName, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.ShowHideDialogFormName.ToString()));
+            grid.Add(CustomGrid.StringParameter.ShowHideDialogCloseBtnName, this.translateEnumEntry("StringParameter", CustomGrid.StringParameter.ShowHideDialogCloseBtnName.ToString()));
 
             this.lanrarexCustomGrid1.GridLanguage = grid;
 

@@ -9,6 +9,7 @@ using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessWorkflow;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
+using AlarmStatus = Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities.AlarmStatus;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 {
@@ -26,11 +27,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 		/// The icon paths are built from the controller's directory when each form is constructed,
 		/// so PdaController_BW.Instance must already be usable.
 		/// </summary>
-		private string onlineIconPath = PdaController_BW.Instance.CurrentDirectoryPath + @"\Resources\Icons\OnlineIcon.png";
-		private string offlineIconPath = PdaController_BW.Instance.CurrentDirectoryPath + @"\Resources\Icons\OfflineIcon.png";
-		private string disconnectedIconPath = PdaController_BW.Instance.CurrentDirectoryPath + @"\Resources\Icons\DisconnectedIcon.png";
-		private string hardAlarmIconPath = PdaController_BW.Instance.CurrentDirectoryPath + @"\Resources\Icons\HardAlarmIcon.png";
-		private string softAlarmIconPath = PdaController_BW.Instance.CurrentDirectoryPath + @"\Resources\Icons\SoftAlarmIcon.png";
+		private string onlineIconPath = System.IO.Path.Combine(PdaController_BW.Instance.CurrentDirectoryPath, "Resources/Icons/OnlineIcon.png");
+		private string offlineIconPath = System.IO.Path.Combine(PdaController_BW.Instance.CurrentDirectoryPath, "Resources/Icons/OfflineIcon.png");
+		private string disconnectedIconPath = System.IO.Path.Combine(PdaController_BW.Instance.CurrentDirectoryPath, "Resources/Icons/DisconnectedIcon.png");
+		private string hardAlarmIconPath = System.IO.Path.Combine(PdaController_BW.Instance.CurrentDirectoryPath, "Resources/Icons/HardAlarmIcon.png");
+		private string softAlarmIconPath = System.IO.Path.Combine(PdaController_BW.Instance.CurrentDirectoryPath, "Resources/Icons/SoftAlarmIcon.png");
 
 		private MainMenu loggedOnMainMenu;
 		private MainMenu loggedOffMainMenu;
@@ -51,6 +52,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// Invoke needs the window handle, and the screens call it from their constructors.
+			this.CreateHandle();
 			
 			//Disable BackButton
 			this.MinimizeBox = false;
@@ -522,7 +525,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			this.Invoke(new updateAlarmStatusIconDelegate(this.updateAlarmStatusIcon));
 		}
 		private void updateAlarmStatusIcon() {
-			if (alarmStatus == AlarmStatus.NoAlarm) {
+			if (alarmStatus == AlarmStatus.None) {
 				// On no alarm the box is only hidden; the last alarm image is kept.
 				pbAlarm.Visible = false;
 			}

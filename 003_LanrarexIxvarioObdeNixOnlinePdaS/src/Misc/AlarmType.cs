@@ -4,6 +4,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc {
 	/// </summary>
 	public enum AlarmType : int {
 		HardAlarm = 0,
-		SoftAlarm = 1
+		SoftAlarm = 1,
+		HARD_ALARM = HardAlarm,
+		SOFT_ALARM = SoftAlarm,
+		Hard = HardAlarm,
+		Soft = SoftAlarm
 	}
 }
