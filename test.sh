@@ -17,7 +17,7 @@ for i in $(seq 1 60); do (echo > /dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break;
 export MONO_IOMAP=all XENVIRONMENT=$ROOT/.Xresources-192
 LOG=$(mktemp)
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-	tests/OnlinePda.Tests/bin/Debug/net48/OnlinePda.Tests.dll -parallel none -noshadow 2>&1 | tee "$LOG"
+	tests/OnlinePda.Tests/bin/Debug/net48/OnlinePda.Tests.dll -parallel none -noshadow -noappdomain 2>&1 | tee "$LOG"
 SUMMARY=$(grep -E "Total: [0-9]+" "$LOG" | tail -1)
 TOTAL=$(echo "$SUMMARY" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 FAILED=$(echo "$SUMMARY" | sed -E 's/.*Failed: ([0-9]+).*/\1/')

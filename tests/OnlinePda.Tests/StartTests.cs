@@ -25,15 +25,8 @@ namespace OnlinePda.Tests
 			Assert.Equal(6, online.Count);
 			// The start also stores them, with their users, for an offline log on.
 			Assert.Equal(6, ProcessControllerHolder_BC.Instance.OfflineProcessControllerHT.Count);
-			bool shown = false;
-			int listed = 0;
-			PdaFixture.Ui(delegate
-			{
-				shown = PdaController_BW.Instance.LogOnForm.Visible;
-				listed = PdaFixture.Field<System.Windows.Forms.ComboBox>(PdaController_BW.Instance.LogOnForm, "cbProcessController").Items.Count;
-			});
-			Assert.True(shown);
-			Assert.Equal(6, listed);
+			Assert.True(fixture.LogOnShownAfterStart);
+			Assert.Equal(6, fixture.ControllersListedAfterStart);
 		}
 	}
 }

@@ -245,7 +245,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                 foreach (PdaPen webServicePen in updatedPdaPensAL)
                 {
 
-                    if (!this.pdaPenHT.ContainsKey(webServicePen.Id))
+                    if (!this.pdaPenHT.ContainsKey(webServicePen.Id) && webServicePen.IsActive)
                     {
                         //inserted pen
                         insertedPensAL.Add(webServicePen);
@@ -254,7 +254,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                         this.pdaPenHT.Add(webServicePen.Id, webServicePen);
                         updatedPensAL.Add(webServicePen);
                     }
-                    else
+                    else if (this.pdaPenHT.ContainsKey(webServicePen.Id))
                     {
                         PdaPen localPdaPen = (PdaPen)this.pdaPenHT[webServicePen.Id];
                         // A pen that is still unsynchronized is always merged again, so its

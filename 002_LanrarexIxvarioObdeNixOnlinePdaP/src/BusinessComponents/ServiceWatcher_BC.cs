@@ -394,6 +394,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                                 // This setter may start or stop the manual equipment poller.
                                 this.OperationMode = pdaEvent.OperationMode;
                                 this.Setpoint = pdaEvent.SetPoint;
+                                this.OperationMessage = pdaEvent.OperationMessage;
                                 ProgramClock = pdaEvent.ProgramClock;
                                 Clock = pdaEvent.Clock;
                                 if (pdaEvent.Alarm != null)

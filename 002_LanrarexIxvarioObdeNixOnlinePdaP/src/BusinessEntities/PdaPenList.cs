@@ -188,7 +188,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
                                                             typeof(PdaPen).GetProperty(property.Name).GetValue(pen2, null));
 
             //The case pen1 < pen2
-            switch (returnValue)
+            switch (Math.Sign(returnValue))
             {
                 case -1:
                     if (listSortDirection == ListSortDirection.Ascending)

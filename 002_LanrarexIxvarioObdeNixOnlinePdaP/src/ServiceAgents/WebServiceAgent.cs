@@ -92,8 +92,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 				}
 				
 				PdaController_BW.Instance.ActualNetworkStatus = NetworkStatus.OnlineDisconnectedFromImportExportServer;
-				//Return an PdbEventObject so that the caller function doesn't throw a Null pointer exception
-				return new PdaEventObject();
+				//Return null so that the caller sees the lost contact
+				return null;
 			}
 		}	
 

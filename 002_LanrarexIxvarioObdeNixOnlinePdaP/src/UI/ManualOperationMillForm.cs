@@ -560,7 +560,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
         /// <summary>
         /// Sends a new number from one of the number selectors. The change is compared against the
-        /// scale 1 table.
+        /// table of the tank chosen in nudTankNo.
         /// </summary>
         private void nud_ValueChanged(object sender, EventArgs e)
         {
@@ -581,9 +581,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
             bool send = false;
 
-            if (scaleOneManualEquipmentStatusHT.ContainsKey(loActivePdaManualOperationChanged))
+            if (manualEquipmentStatusHT.ContainsKey(loActivePdaManualOperationChanged))
             {
-                if (((ManualEquipmentStatus)scaleOneManualEquipmentStatusHT[loActivePdaManualOperationChanged]).Status != loKeySelectValue)
+                if (((ManualEquipmentStatus)manualEquipmentStatusHT[loActivePdaManualOperationChanged]).Status != loKeySelectValue)
                 {
                     send = true;
                 }
@@ -657,9 +657,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
             bool send = false;
 
-            if (scaleOneManualEquipmentStatusHT.ContainsKey(loActivePdaManualOperationChanged))
+            if (manualEquipmentStatusHT.ContainsKey(loActivePdaManualOperationChanged))
             {
-                if (((ManualEquipmentStatus)scaleOneManualEquipmentStatusHT[loActivePdaManualOperationChanged]).Status != loKeySelectValue)
+                if (((ManualEquipmentStatus)manualEquipmentStatusHT[loActivePdaManualOperationChanged]).Status != loKeySelectValue)
                 {
                     send = true;
                 }

@@ -314,6 +314,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             this.lanrarexCustomGrid1.CustomGrid.Cols["Id"].AllowSorting = true;
             // Id cannot be edited because it is the key used to find the pen behind each row.
             this.lanrarexCustomGrid1.CustomGrid.Cols["Id"].AllowEditing = false;
+
+            //Restore the saved column choice
+            this.lanrarexCustomGrid1.initGridSettings();
         }
 
         /// <summary>
@@ -876,7 +879,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                         }
 
                         //Reset the grid-pen-style
-                        this.Invoke(new updateGridRowStyleWithRowIndex(this.setRowStyle), pdaPen, index);
+                        this.Invoke(new updateGridRowStyleWithRowIndex(this.setRowStyle), pdaPen, index + 1);
                     }
                     else
                     {
@@ -1565,7 +1568,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
 
                 //PenForm
-                this.Size = new Size(240, 268);
+                this.Size = new Size(480, 536);
 
                 //Networkstatus
                 this.pbNetworkStatus.Location = new Point(445, 455);
@@ -1608,7 +1611,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
 
                 //PenForm
-                this.Size = new Size(337, 188);
+                this.Size = new Size(674, 376);
 
                 //Networkstatus
                 this.pbNetworkStatus.Location = new Point(600, 295);
