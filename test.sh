@@ -17,7 +17,19 @@ for i in $(seq 1 60); do (echo > /dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break;
 export MONO_IOMAP=all XENVIRONMENT=$ROOT/.Xresources-192
 LOG=$(mktemp)
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-	tests/OnlinePda.Tests/bin/Debug/net48/OnlinePda.Tests.dll -parallel none -noshadow -noappdomain 2>&1 | tee "$LOG"
+	tests/OnlinePda.Tests/bin/Debug/net48/OnlinePda.Tests.dll -parallel none -noshadow -noappdomain > "$LOG" 2>&1 &
+RUNNER=$!
+tail -f "$LOG" --pid=$RUNNER &
+# The program's worker threads may still be waiting on its closed screens when the run is over:
+# once the summary is written, the runner gets a few seconds to end and is then stopped.
+for i in $(seq 1 3600); do
+	grep -q "Total: [0-9]" "$LOG" && break
+	kill -0 $RUNNER 2>/dev/null || break
+	sleep 1
+done
+for i in $(seq 1 10); do kill -0 $RUNNER 2>/dev/null || break; sleep 1; done
+pkill -P $RUNNER 2>/dev/null; pkill -f "xunit.console.exe tests/OnlinePda.Tests" 2>/dev/null
+sleep 1
 SUMMARY=$(grep -E "Total: [0-9]+" "$LOG" | tail -1)
 TOTAL=$(echo "$SUMMARY" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 FAILED=$(echo "$SUMMARY" | sed -E 's/.*Failed: ([0-9]+).*/\1/')

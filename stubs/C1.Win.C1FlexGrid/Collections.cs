@@ -52,6 +52,7 @@ namespace C1.Win.C1FlexGrid
 		private CellStyle style;
 		private Type dataType;
 		private IDictionary dataMap;
+		private bool visible = true;
 
 		internal Column(C1FlexGrid grid, string name, Type dataType)
 		{
@@ -74,8 +75,8 @@ namespace C1.Win.C1FlexGrid
 		}
 		public bool Visible
 		{
-			get { return view.Visible; }
-			set { view.Visible = value; }
+			get { return visible; }
+			set { visible = value; view.Visible = value; }
 		}
 		public int Index
 		{

@@ -60,6 +60,8 @@ namespace OnlinePda.Tests
 		/// <summary>Logs on through the log-on screen, as the user does.</summary>
 		public static void LogOn(int processControllerId, string userName, string password)
 		{
+			// Lets a silent log on after an earlier switch to Online finish first.
+			Thread.Sleep(1500);
 			Ui(delegate
 			{
 				LogOnForm form = PdaController_BW.Instance.LogOnForm;
@@ -83,8 +85,9 @@ namespace OnlinePda.Tests
 		/// <summary>Online and logged on to the controller with the seed's user.</summary>
 		public static void Online(int processControllerId)
 		{
-			if (PdaController_BW.Instance.ActualNetworkStatus != NetworkStatus.Online)
+			if (PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Offline)
 				PdaController_BW.Instance.ActualNetworkStatus = NetworkStatus.Online;
+			Assert.True(WaitFor(() => PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Online));
 			if (PdaController_BW.Instance.LoggedOnProcessController == null
 				|| PdaController_BW.Instance.LoggedOnProcessController.ProcessControllerId != processControllerId)
 				LogOn(processControllerId, "farmer", "1234");
@@ -93,7 +96,10 @@ namespace OnlinePda.Tests
 		/// <summary>Calls a private method of the program.</summary>
 		public static object Call(object owner, string name, params object[] args)
 		{
-			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+			Type type = owner.GetType();
+			while (type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
+				type = type.BaseType;
+			return type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(owner, args);
 		}
 
 		/// <summary>Runs code on the program's UI thread.</summary>
