@@ -152,7 +152,7 @@ namespace ObdeNixWebService
 			}
 		}
 
-		/// <summary>The stored equipment of the scale changed after the stamp (all of it for 0).</summary>
+		/// <summary>All the equipment stored for the scale; the screens rebuild their view from it.</summary>
 		[WebMethod]
 		public EquipmentStatus receiveEquipmentStatusChange(int processControllerId, int farmId, long lastUpdated, int scaleId)
 		{
@@ -164,7 +164,7 @@ namespace ObdeNixWebService
 				ArrayList list = new ArrayList();
 				foreach (object[] stored in controller.Equipment)
 				{
-					if ((long)stored[0] > lastUpdated && ((ManualEquipmentStatus)stored[1]).ScaleId == scaleId)
+					if (((ManualEquipmentStatus)stored[1]).ScaleId == scaleId)
 						list.Add(stored[1]);
 				}
 				return new EquipmentStatus(FarmState.Stamp, list, Result.Success);

@@ -56,6 +56,15 @@ namespace OnlinePda.Tests
 			});
 		}
 
+		/// <summary>The polls that follow keep showing the change on the screen.</summary>
+		private static bool stillTicked(SuperForm form, string box)
+		{
+			System.Threading.Thread.Sleep(2500);
+			bool ticked = false;
+			PdaFixture.Ui(delegate { ticked = PdaFixture.Field<CheckBox>(form, box).Checked; });
+			return ticked;
+		}
+
 		private static void auto()
 		{
 			PdaController_BW.Instance.ChangeOperationMode(OperationMode.Auto);
@@ -71,6 +80,7 @@ namespace OnlinePda.Tests
 				Assert.IsType<ManualOperationLiquidFeedingForm>(form);
 				tick(form, "chbValveUnderMixingTank", "checkBox_CheckStateChanged");
 				Assert.True(PdaFixture.WaitFor(() => polled(PdaManualOperationChanged.ValveUnderMixingTank, 1)));
+				Assert.True(stillTicked(form, "chbValveUnderMixingTank"));
 			}
 			finally
 			{
@@ -87,6 +97,7 @@ namespace OnlinePda.Tests
 				Assert.IsType<ManualOperationMillForm>(form);
 				tick(form, "chbMillIsRunning", "checkBox_Click");
 				Assert.True(PdaFixture.WaitFor(() => polled(PdaManualOperationChanged.MillIsRunning, 1)));
+				Assert.True(stillTicked(form, "chbMillIsRunning"));
 			}
 			finally
 			{
@@ -103,6 +114,7 @@ namespace OnlinePda.Tests
 				Assert.IsType<ManualOperationDryfeedForm>(form);
 				tick(form, "chbPowerLineDP1L1", "chbPowerLineDeliveryPlant1_Clicked");
 				Assert.True(PdaFixture.WaitFor(() => polled(PdaManualOperationChanged.POWER_LINE, 1)));
+				Assert.True(stillTicked(form, "chbPowerLineDP1L1"));
 			}
 			finally
 			{
