@@ -25,7 +25,6 @@ namespace C1.Win.C1FlexGrid
 
 	public class CellStyleCollection
 	{
-		private Hashtable styles = new Hashtable();
 		private CellStyle normal = new CellStyle();
 
 		public CellStyle Normal
@@ -35,9 +34,7 @@ namespace C1.Win.C1FlexGrid
 
 		public CellStyle Add(string name)
 		{
-			CellStyle style = new CellStyle();
-			styles[name] = style;
-			return style;
+			return new CellStyle();
 		}
 	}
 

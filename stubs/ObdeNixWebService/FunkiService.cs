@@ -140,14 +140,14 @@ namespace ObdeNixWebService
 					return Result.Authenticate_Error;
 				if (controller.OperationMode != OperationMode.Manual)
 					return Result.PdaNotInManualOperationMode;
-				foreach (object[] stored in new ArrayList(controller.Equipment))
+				foreach (ManualEquipmentStatus old in new ArrayList(controller.Equipment))
 				{
-					ManualEquipmentStatus old = (ManualEquipmentStatus)stored[1];
 					if (old.PdaManualOperationChanged == manualEquipmentStatus.PdaManualOperationChanged && old.ScaleId == manualEquipmentStatus.ScaleId
 						&& old.LevelId == manualEquipmentStatus.LevelId && old.DeliveryPlantId == manualEquipmentStatus.DeliveryPlantId)
-						controller.Equipment.Remove(stored);
+						controller.Equipment.Remove(old);
 				}
-				controller.Equipment.Add(new object[] { FarmState.NextStamp(), manualEquipmentStatus });
+				controller.Equipment.Add(manualEquipmentStatus);
+				FarmState.NextStamp();
 				return Result.Success;
 			}
 		}
@@ -162,10 +162,10 @@ namespace ObdeNixWebService
 				if (controller == null)
 					return new EquipmentStatus(lastUpdated, new ArrayList(), Result.Failed_InvalidArguments);
 				ArrayList list = new ArrayList();
-				foreach (object[] stored in controller.Equipment)
+				foreach (ManualEquipmentStatus stored in controller.Equipment)
 				{
-					if (((ManualEquipmentStatus)stored[1]).ScaleId == scaleId)
-						list.Add(stored[1]);
+					if (stored.ScaleId == scaleId)
+						list.Add(stored);
 				}
 				return new EquipmentStatus(FarmState.Stamp, list, Result.Success);
 			}

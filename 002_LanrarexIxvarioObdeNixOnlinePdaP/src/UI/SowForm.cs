@@ -139,7 +139,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			}
 			catch (Exception ex)
 			{
-				showResult(false, ex.Message, BE.ClientLanguageEnum.CreateSowFailed);
+				showResult(ex.Message, BE.ClientLanguageEnum.CreateSowFailed);
 				return;
 			}
 
@@ -164,7 +164,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			}
 			catch (Exception ex)
 			{
-				showResult(false, ex.Message, BE.ClientLanguageEnum.MoveSowFailed);
+				showResult(ex.Message, BE.ClientLanguageEnum.MoveSowFailed);
 				return;
 			}
 
@@ -202,14 +202,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 		{
 			bool result = PdaController_BW.Instance.HandlePdaPenlog(pdaPenlog);
 			setData();
-			showResult(result, translate(result ? succeeded : failed), result ? BE.ClientLanguageEnum.OperationSucceeded : BE.ClientLanguageEnum.OperationFailed);
+			showResult(translate(result ? succeeded : failed), result ? BE.ClientLanguageEnum.OperationSucceeded : BE.ClientLanguageEnum.OperationFailed);
 		}
 
-		private void showResult(bool succeeded, string text, BE.ClientLanguageEnum caption)
+		private void showResult(string text, BE.ClientLanguageEnum caption)
 		{
 			MessageBox.Show(
 				text,
-				translate(succeeded ? BE.ClientLanguageEnum.OperationSucceeded : caption),
+				translate(caption),
 				MessageBoxButtons.OK,
 				MessageBoxIcon.None,
 				MessageBoxDefaultButton.Button1);
