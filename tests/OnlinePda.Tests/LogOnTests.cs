@@ -43,6 +43,10 @@ namespace OnlinePda.Tests
 			// The controller's pens were loaded; the server's inactive pen 105 is not among them.
 			Assert.True(PdaFixture.WaitFor(() => PdaPenHolder.Instance.PdaPenHT.ContainsKey(101)));
 			Assert.False(PdaPenHolder.Instance.PdaPenHT.ContainsKey(105));
+
+			// A password with a letter outside ASCII reaches the server whole.
+			PdaFixture.LogOn(1, "gardener", "grün");
+			Assert.True(PdaController_BW.Instance.LoggedOnPdb);
 		}
 
 		[Fact]
@@ -69,6 +73,9 @@ namespace OnlinePda.Tests
 				PdaFixture.Ui(delegate { right = PdaController_BW.Instance.LogOnProcessController("farmer", "1234", 4); });
 				Assert.Equal(ValidateLogOnResult.Succeed, right);
 				Assert.Equal(4, PdaController_BW.Instance.LoggedOnProcessController.ProcessControllerId);
+				// The stored users' passwords were written encrypted and read back whole.
+				PdaFixture.Ui(delegate { right = PdaController_BW.Instance.LogOnProcessController("gardener", "grün", 1); });
+				Assert.Equal(ValidateLogOnResult.Succeed, right);
 			}
 			finally
 			{
@@ -135,11 +142,14 @@ namespace OnlinePda.Tests
 			Assert.True(isChecked(form, "miOffline"));
 			Assert.False(isChecked(form, "miOnline"));
 
+			Timer logOffTimer = PdaFixture.Field<Timer>(PdaController_BW.Instance, "logOffTimer");
 			clickSettingsItem(form, "miOnline");
 			Assert.True(PdaFixture.WaitFor(() => PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Online));
 			Assert.True(isChecked(form, "miOnline"));
-			// Going online again logs back on silently.
+			// Going online again logs back on silently, and the new log-off timer replaces the old.
 			Assert.True(PdaFixture.WaitFor(() => PdaController_BW.Instance.LoggedOnPdb));
+			Assert.True(PdaFixture.WaitFor(() => PdaFixture.Field<Timer>(PdaController_BW.Instance, "logOffTimer") != logOffTimer));
+			Assert.False(logOffTimer.Enabled);
 			Assert.Equal((int)NetworkStatus.Online, PdaSettingsHolder_BC.Instance.getPdaSetting(PdaSettingsType.NetworkStatus).EnumValue);
 		}
 

@@ -106,6 +106,31 @@ namespace OnlinePda.Tests
 		}
 
 		[Fact]
+		public void MillKeepsTheMixerSpeedWhenTheLanguageChanges()
+		{
+			SuperForm form = manual(2);
+			try
+			{
+				PdaFixture.Ui(delegate { PdaFixture.Field<ComboBox>(form, "cbDigitalMixerSpeed").SelectedIndex = 2; });
+				Assert.True(PdaFixture.WaitFor(() => polled(PdaManualOperationChanged.ChangeMixerSpeedDigital, 2)));
+				System.Threading.Thread.Sleep(2500);
+				int shown = -1;
+				PdaFixture.Ui(delegate
+				{
+					PdaController_BW.Instance.updatePdaLanguage("English");
+					shown = PdaFixture.Field<ComboBox>(form, "cbDigitalMixerSpeed").SelectedIndex;
+				});
+				Assert.Equal(2, shown);
+				System.Threading.Thread.Sleep(2500);
+				Assert.True(polled(PdaManualOperationChanged.ChangeMixerSpeedDigital, 2));
+			}
+			finally
+			{
+				auto();
+			}
+		}
+
+		[Fact]
 		public void DryFeedSendsAPowerLineAndShowsThePolledStatus()
 		{
 			SuperForm form = manual(3);

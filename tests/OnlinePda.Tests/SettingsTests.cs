@@ -48,6 +48,22 @@ namespace OnlinePda.Tests
 		}
 
 		[Fact]
+		public void ANumberTooLargeLeavesTheStoredSetting()
+		{
+			string farmId = PdaSettingsHolder_BC.Instance.getPdaSetting(PdaSettingsType.FarmId).IntValue.ToString();
+			enter("txtFarmId", "txtFarmId_Validated", "99999999999");
+			enter("txtMinimumUpdateIntervalInMilliSec", "txtMinimumUpdateIntervalInMilliSec_Validated", "99999999999");
+			string farmIdShown = null, intervalShown = null;
+			PdaFixture.Ui(delegate
+			{
+				farmIdShown = PdaFixture.Field<TextBox>(PdaController_BW.Instance.SettingsForm, "txtFarmId").Text;
+				intervalShown = PdaFixture.Field<TextBox>(PdaController_BW.Instance.SettingsForm, "txtMinimumUpdateIntervalInMilliSec").Text;
+			});
+			Assert.Equal(farmId, farmIdShown);
+			Assert.Equal(stored(PdaSettingsType.UpdateIntervalInMS), intervalShown);
+		}
+
+		[Fact]
 		public void ANewWebServiceAddressReachesTheAgent()
 		{
 			ObdeNixWebService proxy = PdaFixture.Field<ObdeNixWebService>(WebServiceAgent.Instance, "obdeNixWebService");

@@ -31,5 +31,20 @@ namespace OnlinePda.Tests
 			Assert.Throws<Exception>(() => new PdaSow("S1", 1000, 1));
 			Assert.Throws<Exception>(() => new PdaSow("S1", 1, 200));
 		}
+
+		[Fact]
+		public void ACloneKeepsThePdaValues()
+		{
+			PdaSow sow = new PdaSow("S1", 1, 1);
+			sow.SowId = "S123456";
+			sow.PdaPenId = 7;
+			Assert.Equal(7, sow.clone().PdaPenId);
+			Assert.Equal("S123456", sow.clone().SowId);
+			PdaPen pen = new PdaPen();
+			pen.PdaWeight = 61.5;
+			pen.PdaLastModified = 42;
+			Assert.Equal(61.5, pen.clone().PdaWeight);
+			Assert.Equal(42, pen.clone().PdaLastModified);
+		}
 	}
 }

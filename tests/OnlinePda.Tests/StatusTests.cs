@@ -1,10 +1,14 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessWorkflow;
+using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI;
+using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
 using Xunit;
+using NetworkStatus = Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities.NetworkStatus;
 
 namespace OnlinePda.Tests
 {
@@ -59,8 +63,38 @@ namespace OnlinePda.Tests
 			PdaFixture.Ui(delegate { PdaFixture.Field<TextBox>(PdaController_BW.Instance.ProcessControllerStatusForm, "txtNewSetpoint").Text = "12a"; });
 			click("btnNewSetpoint_Click");
 			Assert.Equal("", text("txtNewSetpoint"));
+			PdaFixture.Ui(delegate { PdaFixture.Field<TextBox>(PdaController_BW.Instance.ProcessControllerStatusForm, "txtNewSetpoint").Text = "99999999999"; });
+			click("btnNewSetpoint_Click");
+			Assert.Equal("", text("txtNewSetpoint"));
 			System.Threading.Thread.Sleep(2500);
 			Assert.Equal(before, ServiceWatcher_BC.Instance.Setpoint);
+		}
+
+		[Fact]
+		public void ASetpointSentAsTheConnectionIsLostTurnsTheStatusDisconnected()
+		{
+			PdaFixture.Online(1);
+			string log = Path.Combine(PdaFixture.Dir, "ErrorLog.txt");
+			WebServiceAgent.Instance.ChangeWebServiceUrl("127.0.0.1:1");
+			try
+			{
+				WebServiceAgent.Instance.AsyncNewSetpoint(130, 1, 1);
+				WebServiceAgent.Instance.AsyncUpdatePdaPen(1, PdaPenHolder.Instance.PdaPenHT[101] as PdaPen);
+				Assert.True(PdaFixture.WaitFor(() => read(log).Contains("***newSetpointDone***") && read(log).Contains("***updatePdaPenDone***")));
+				Assert.NotEqual(NetworkStatus.Online, PdaController_BW.Instance.ActualNetworkStatus);
+			}
+			finally
+			{
+				WebServiceAgent.Instance.ChangeWebServiceUrl("127.0.0.1:8088");
+			}
+			// The reconnect finds the server again.
+			Assert.True(PdaFixture.WaitFor(() => PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Online));
+		}
+
+		private static string read(string file)
+		{
+			using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				return new StreamReader(stream).ReadToEnd();
 		}
 	}
 }

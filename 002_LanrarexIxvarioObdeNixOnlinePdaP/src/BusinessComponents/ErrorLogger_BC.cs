@@ -53,8 +53,12 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
 		}
 		~ErrorLogger_BC()
 		{
-			this.txtWriter.Flush();
-			this.txtWriter.Close();
+			// The writer is missing when the constructor could not open the log file.
+			if (this.txtWriter != null)
+			{
+				this.txtWriter.Flush();
+				this.txtWriter.Close();
+			}
 		}
 		public void LogErrorToLogFile(string errorMessage)
 		{

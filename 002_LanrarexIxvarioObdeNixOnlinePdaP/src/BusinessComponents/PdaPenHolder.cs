@@ -140,9 +140,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
         /// </summary>
         public void _ClearPdaPenHolder()
         {
-            // This locks the table object itself, while the other methods lock SyncRoot, so this
-            // lock does not exclude them.
-            lock (this.pdaPenHT)
+            lock (this.pdaPenHT.SyncRoot)
             {
                 this.pdaPenHT.Clear();
             }
@@ -170,10 +168,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
             this.processControllerId = processcontrollerId;
             lock (this.pdaPenHT.SyncRoot)
             {
-                // This replaces the whole table with the one loaded from the file. Code that locks
-                // on pdaPenHT.SyncRoot from here on locks the new table's root, not the one held
-                // here.
-                this.pdaPenHT = XmlServiceAgent.Instance.LoadPdaPensFromXmlFile(processcontrollerId);
+                // The table's content is replaced with the one loaded from the file; the table
+                // itself stays, so every lock on its SyncRoot is on the same object.
+                Hashtable loadedPdaPenHT = XmlServiceAgent.Instance.LoadPdaPensFromXmlFile(processcontrollerId);
+                this.pdaPenHT.Clear();
+                foreach (DictionaryEntry entry in loadedPdaPenHT)
+                {
+                    this.pdaPenHT.Add(entry.Key, entry.Value);
+                }
                 if (networkStatus == NetworkStatus.Online)
                 {
                     // Pending local edits are uploaded only when online, and this happens while
@@ -191,48 +193,51 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
             ArrayList pensToBeDeletedAL = new ArrayList();
 
             #region Delete Pens
-            // The first server update is treated as the full active set. Local pens missing from
-            // it or inactive in it are removed, but only if they have no unsynchronized local
-            // edits, so pending edits survive.
-            if (firstUpdateFromImportExportServer == true)
+            lock (this.pdaPenHT.SyncRoot)
             {
-                //if this is the first update then it contains the "active" Pdapens
-                // delete all the PdaPens that are not in the arraylist
-                Hashtable ht = new Hashtable();
-                foreach (PdaPen pdaPen in updatedPdaPensAL)
+                // The first server update is treated as the full active set. Local pens missing from
+                // it or inactive in it are removed, but only if they have no unsynchronized local
+                // edits, so pending edits survive.
+                if (firstUpdateFromImportExportServer == true)
                 {
-                    ht[pdaPen.Id] = pdaPen;
-                }
-
-                foreach (PdaPen pdaPen in this.pdaPenHT.Values)
-                {
-                    if (!ht.ContainsKey(pdaPen.Id) || !((PdaPen)ht[pdaPen.Id]).IsActive)
+                    //if this is the first update then it contains the "active" Pdapens
+                    // delete all the PdaPens that are not in the arraylist
+                    Hashtable ht = new Hashtable();
+                    foreach (PdaPen pdaPen in updatedPdaPensAL)
                     {
-                        if (pdaPen.PdaPenSynchronizedWithServer)
+                        ht[pdaPen.Id] = pdaPen;
+                    }
+
+                    foreach (PdaPen pdaPen in this.pdaPenHT.Values)
+                    {
+                        if (!ht.ContainsKey(pdaPen.Id) || !((PdaPen)ht[pdaPen.Id]).IsActive)
                         {
-                            pensToBeDeletedAL.Add(pdaPen);
+                            if (pdaPen.PdaPenSynchronizedWithServer)
+                            {
+                                pensToBeDeletedAL.Add(pdaPen);
+                            }
                         }
                     }
-                }
 
-                this.deletePdaPensFromHolderAndXmlFile(pensToBeDeletedAL);
-            }
-            else
-            {
-                // if this is not the first update from the Web Service, then it contains the pens which are no longer in the webservice list
-                // all these pens could be inactive or may have moved to different cnfgdmr
-                foreach (PdaPen updatedPdaPen in updatedPdaPensAL)
+                    this.deletePdaPensFromHolderAndXmlFile(pensToBeDeletedAL);
+                }
+                else
                 {
-                    // Later updates only carry changed pens. A pen is removed only when the server
-                    // marks it inactive and the local copy has nothing waiting to upload. The
-                    // server object is what goes to the delete list, and it is matched by Id.
-                    if (updatedPdaPen.IsActive == false && this.pdaPenHT.ContainsKey(updatedPdaPen.Id) && ((PdaPen)this.pdaPenHT[updatedPdaPen.Id]).PdaPenSynchronizedWithServer)
+                    // if this is not the first update from the Web Service, then it contains the pens which are no longer in the webservice list
+                    // all these pens could be inactive or may have moved to different cnfgdmr
+                    foreach (PdaPen updatedPdaPen in updatedPdaPensAL)
                     {
-                        pensToBeDeletedAL.Add(updatedPdaPen);
+                        // Later updates only carry changed pens. A pen is removed only when the server
+                        // marks it inactive and the local copy has nothing waiting to upload. The
+                        // server object is what goes to the delete list, and it is matched by Id.
+                        if (updatedPdaPen.IsActive == false && this.pdaPenHT.ContainsKey(updatedPdaPen.Id) && ((PdaPen)this.pdaPenHT[updatedPdaPen.Id]).PdaPenSynchronizedWithServer)
+                        {
+                            pensToBeDeletedAL.Add(updatedPdaPen);
+                        }
                     }
-                }
 
-                this.deletePdaPensFromHolderAndXmlFile(pensToBeDeletedAL);
+                    this.deletePdaPensFromHolderAndXmlFile(pensToBeDeletedAL);
+                }
             }
             #endregion
 
@@ -242,31 +247,35 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                 ArrayList insertedPensAL = new ArrayList();
                 ArrayList copiedPensAL = new ArrayList();
 
-                foreach (PdaPen webServicePen in updatedPdaPensAL)
+                // The table is locked while it is read and changed, as in the other methods.
+                lock (this.pdaPenHT.SyncRoot)
                 {
+                    foreach (PdaPen webServicePen in updatedPdaPensAL)
+                    {
 
-                    if (!this.pdaPenHT.ContainsKey(webServicePen.Id) && webServicePen.IsActive)
-                    {
-                        //inserted pen
-                        insertedPensAL.Add(webServicePen);
-                        // A server pen with a new Id is stored as the same object in the table,
-                        // not as a copy.
-                        this.pdaPenHT.Add(webServicePen.Id, webServicePen);
-                        updatedPensAL.Add(webServicePen);
-                    }
-                    else if (this.pdaPenHT.ContainsKey(webServicePen.Id))
-                    {
-                        PdaPen localPdaPen = (PdaPen)this.pdaPenHT[webServicePen.Id];
-                        // A pen that is still unsynchronized is always merged again, so its
-                        // synchronized flag is recalculated even when the server data is
-                        // unchanged.
-                        if (checkIfPdaPenDataHasBeenUpdated(webServicePen, localPdaPen) || !localPdaPen.PdaPenSynchronizedWithServer)
+                        if (!this.pdaPenHT.ContainsKey(webServicePen.Id) && webServicePen.IsActive)
                         {
-                            updatedPensAL.Add(localPdaPen);
-                            lock (localPdaPen)
+                            //inserted pen
+                            insertedPensAL.Add(webServicePen);
+                            // A server pen with a new Id is stored as the same object in the table,
+                            // not as a copy.
+                            this.pdaPenHT.Add(webServicePen.Id, webServicePen);
+                            updatedPensAL.Add(webServicePen);
+                        }
+                        else if (this.pdaPenHT.ContainsKey(webServicePen.Id))
+                        {
+                            PdaPen localPdaPen = (PdaPen)this.pdaPenHT[webServicePen.Id];
+                            // A pen that is still unsynchronized is always merged again, so its
+                            // synchronized flag is recalculated even when the server data is
+                            // unchanged.
+                            if (checkIfPdaPenDataHasBeenUpdated(webServicePen, localPdaPen) || !localPdaPen.PdaPenSynchronizedWithServer)
                             {
-                                copyProperties(webServicePen, localPdaPen, this.ignorePdaPenPropertiesAL);
-                                copiedPensAL.Add(localPdaPen);
+                                updatedPensAL.Add(localPdaPen);
+                                lock (localPdaPen)
+                                {
+                                    copyProperties(webServicePen, localPdaPen, this.ignorePdaPenPropertiesAL);
+                                    copiedPensAL.Add(localPdaPen);
+                                }
                             }
                         }
                     }
@@ -318,11 +327,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
         public void SynchronizedPdaPenData(NetworkStatus networkStatus, int farmId)
         {
             ArrayList notSyncPensAl = new ArrayList();
-            foreach (PdaPen penObj in this.pdaPenHT.Values)
+            lock (this.pdaPenHT.SyncRoot)
             {
-                if (!penObj.PdaPenSynchronizedWithServer)
+                foreach (PdaPen penObj in this.pdaPenHT.Values)
                 {
-                    notSyncPensAl.Add(penObj);
+                    if (!penObj.PdaPenSynchronizedWithServer)
+                    {
+                        notSyncPensAl.Add(penObj);
+                    }
                 }
             }
             if (notSyncPensAl.Count > 0)

@@ -84,8 +84,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
             lock (pdaSettingsHT.SyncRoot)
             {
                 // Only the value field named by the setting's value type is copied onto the held
-                // entry; the entry must already be in the table.
-                XmlServiceAgent.Instance.UpdatePdaSetting(updatedPdaSetting);
+                // entry; the entry must already be in the table. A failed save changes nothing.
+                if (!XmlServiceAgent.Instance.UpdatePdaSetting(updatedPdaSetting))
+                {
+                    return false;
+                }
                 switch (updatedPdaSetting.PdaSettingValueType)
                 {
                     case PdaSettingsValueType.EnumValue:

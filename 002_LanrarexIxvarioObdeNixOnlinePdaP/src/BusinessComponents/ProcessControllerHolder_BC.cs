@@ -35,6 +35,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
         #region "offline process controllers"
 
         Hashtable offlineProcessControllerHT = new Hashtable();
+        // The table is replaced on each load, so the offline data is locked on this object.
+        private object offlineProcessControllerLock = new object();
         public event EventHandler OnlineProcessControllersChanged;
         private Hashtable onlineProcessControllerHT = new Hashtable();
 
@@ -133,7 +135,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
 
         public void LoadOfflineProcessControllers(string currentDirectoryPath)
         {
-            lock (offlineProcessControllerHT.SyncRoot)
+            lock (offlineProcessControllerLock)
             {
                 // The table is replaced, not merged, and the flag is set only if the load returns
                 // without throwing.
@@ -147,7 +149,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
         public bool UpdateOfflineProcessControllerData(ArrayList onlineProcessControllerAL,
             string currentDirectoryPath)
         {
-            lock (offlineProcessControllerHT.SyncRoot)
+            lock (offlineProcessControllerLock)
             {
                 try
                 {

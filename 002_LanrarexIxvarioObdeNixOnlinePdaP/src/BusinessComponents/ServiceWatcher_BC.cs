@@ -291,6 +291,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                     }
                 }
             }
+            // Tells the controller that this thread has finished after a normal stop.
+            PdaController_BW.Instance.ThreadDone(this.serviceWatcherOnlineProcessControllersThread);
         }
 
 

@@ -137,6 +137,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
 
             isSorted = true;
             listSortDirection = direction;
+            sortProperty = property;
+            // The whole order changed, so EndInit reports a reset.
+            listChangedType = ListChangedType.Reset;
 
             DateTime AfterSort = DateTime.Now;
             ErrorLogger_BC.Instance.LogErrorToLogFile("Sort time in sec.: " + AfterSort.Subtract(BeforeSort).TotalSeconds.ToString());
@@ -263,12 +266,12 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
         {
             add
             {
-                m_listChangedHandler = value;
+                m_listChangedHandler += value;
             }
 
             remove
             {
-                m_listChangedHandler = null;
+                m_listChangedHandler -= value;
             }
         }
 

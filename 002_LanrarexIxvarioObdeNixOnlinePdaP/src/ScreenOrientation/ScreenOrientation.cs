@@ -156,7 +156,7 @@ namespace ScreenOrientation
         public string dmDeviceName
         {
             get { return GetStringUni(0,2*32) ; }
-            set { SetStringUni(value,0,2*32) ; }
+            set { SetStringUni(value,0,32) ; }
         }
 
         public ushort dmSpecVersion
@@ -270,7 +270,7 @@ namespace ScreenOrientation
         public string dmFormName
         {
             get { return GetStringUni(102,2*32) ; }
-            set { SetStringUni(value,102,2*32) ; }
+            set { SetStringUni(value,102,32) ; }
         }
 
         public ushort dmLogPixels

@@ -153,7 +153,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
             }
             else
             {
-                byte[] bytIn = System.Text.ASCIIEncoding.ASCII.GetBytes(Source);
+                // UTF-8, as Decrypt reads it back; for ASCII text the bytes are the same.
+                byte[] bytIn = System.Text.Encoding.UTF8.GetBytes(Source);
                 MemoryStream ms = new MemoryStream();
 
                 mobjCryptoService.Key = GetLegalKey(Key);

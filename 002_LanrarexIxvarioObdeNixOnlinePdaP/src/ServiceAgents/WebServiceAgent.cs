@@ -242,7 +242,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 
 		public void ResetAlarmDone(IAsyncResult ar)
 		{
-			obdeNixWebService.EndresetAlarm(ar);
+			try
+			{
+				obdeNixWebService.EndresetAlarm(ar);
+			}
+			catch(WebException e)
+			{
+				lostConnection("***ResetAlarmDone***", e);
+			}
 		}
 
 		public void AsyncNewSetpoint(int newSetpoint, int processController, int farmId)
@@ -268,7 +275,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 		
 		public void newSetpointDone(IAsyncResult ar)
 		{
-			obdeNixWebService.EndnewSetpoint(ar);
+			try
+			{
+				obdeNixWebService.EndnewSetpoint(ar);
+			}
+			catch(WebException e)
+			{
+				lostConnection("***newSetpointDone***", e);
+			}
 		}
 
 		public void AsyncChangeOperationMode(OperationMode newOperationMode, int processControllerId, int farmId)
@@ -294,7 +308,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 		
 		private void changeOperationModeDone(IAsyncResult ar)
 		{
-			obdeNixWebService.EndchangeOperationMode(ar);
+			try
+			{
+				obdeNixWebService.EndchangeOperationMode(ar);
+			}
+			catch(WebException e)
+			{
+				lostConnection("***changeOperationModeDone***", e);
+			}
 		}		
 
 		public Result UpdatePdaPens(object[] pdaPens, int farmId, out object[] listOfFailedUpdates)
@@ -344,7 +365,17 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 		{
 			int pdaPenId;
 			
-			Result result = obdeNixWebService.EndupdatePdaPen(ar, out pdaPenId);
+			Result result;
+			try
+			{
+				result = obdeNixWebService.EndupdatePdaPen(ar, out pdaPenId);
+			}
+			catch(WebException e)
+			{
+				// The pen stays unsynchronised and is sent again once the connection is back.
+				lostConnection("***updatePdaPenDone***", e);
+				return;
+			}
 			
 			if(result == Result.AllPensUpdatedTrue)
 			{
@@ -483,6 +514,17 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 		#region Private methods
 
 		/// <summary>
+		/// An asynchronous call's end found the connection lost: logged, and the network status set
+		/// as the other calls set it.
+		/// </summary>
+		private void lostConnection(string call, WebException e)
+		{
+			ErrorLogger_BC.Instance.LogErrorToLogFile (call);
+			ErrorLogger_BC.Instance.LogErrorToLogFile (e.Message);
+			PdaController_BW.Instance.ActualNetworkStatus = NetworkStatus.OnlineDisconnectedFromImportExportServer;
+		}
+
+		/// <summary>
 		/// As the device go from norml network to crads or during the PDA connectivity period
 		/// the service provider sents a disconnect message.
 		/// One solution would be run the GetProcessControllers at the end of every call.
@@ -499,9 +541,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 					
 					PdaController_BW.Instance.ThreadStarted(reestablishConnectionThread);
 					
-					reestablishConnectionThread.Start();
-
+					// Set before the start, as the thread clears it when it is done.
 					tryingToReestablishConnectingToWebService = true;
+
+					reestablishConnectionThread.Start();
 				}
 			}
 		}
@@ -529,6 +572,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 				}
 			}
 			
+			// Also when the loop ends without a reconnect, so that a later loss starts a new try.
+			tryingToReestablishConnectingToWebService = false;
 			PdaController_BW.Instance.ThreadDone(reestablishConnectionThread);
 		}
 		#endregion

@@ -158,9 +158,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 				this.keepAliveThread = new Thread(new ThreadStart(this.sendKeepAliveToProcessController));
 				// As a background thread it does not keep the process alive on exit.
 				this.keepAliveThread.IsBackground = true;
-				this.keepAliveThread.Start();
-				// The thread is registered with the controller after starting it.
+				// The thread is registered with the controller before it starts, as it may end at once.
 				PdaController_BW.Instance.ThreadStarted(this.keepAliveThread);
+				this.keepAliveThread.Start();
 			}
 
 			//start monitoring with separate thread the equipment status

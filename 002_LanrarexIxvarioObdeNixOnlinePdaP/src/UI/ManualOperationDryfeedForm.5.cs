@@ -33,10 +33,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 {
                     keepAliveThread = new Thread(new ThreadStart(sendKeepAliveToProcessController));
                     keepAliveThread.IsBackground = true;
-                    keepAliveThread.Start();
                     // The thread is registered with the controller so it can track it; the loop
                     // reports it done when it exits.
                     PdaController_BW.Instance.ThreadStarted(keepAliveThread);
+                    keepAliveThread.Start();
                 }
             }
         }
@@ -64,8 +64,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     {
                         keepAliveThread = new Thread(new ThreadStart(sendKeepAliveToProcessController));
                         keepAliveThread.IsBackground = true;
-                        keepAliveThread.Start();
                         PdaController_BW.Instance.ThreadStarted(keepAliveThread);
+                        keepAliveThread.Start();
                     }
                 }
             }

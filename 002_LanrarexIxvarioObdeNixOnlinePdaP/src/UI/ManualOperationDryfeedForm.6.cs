@@ -502,11 +502,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 e.KeyChar == '8' ||
                 e.KeyChar == '9')
             {
-                // The digit is checked as if appended to the end of the text, e.g. "10" plus '0'
-                // gives 100 and is allowed, "10" plus '1' gives 101 and is rejected. A digit that
-                // would leave the field at 0 while it already holds text is refused, which blocks
-                // "00".
-                string temp = txt.Text.Trim() + e.KeyChar;
+                // The digit is checked in the text it gives at the caret, in place of any
+                // selection, e.g. "10" plus '0' gives 100 and is allowed, "10" plus '1' gives 101
+                // and is rejected. A digit that would leave the field at 0 while it already holds
+                // text is refused, which blocks "00".
+                string temp = txt.Text.Remove(txt.SelectionStart, txt.SelectionLength).Insert(txt.SelectionStart, e.KeyChar.ToString()).Trim();
                 int val = Convert.ToInt32(temp);
                 if (val <= 100 && val >= 0)
                 {

@@ -975,17 +975,32 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             valveThroughSensorAL.Add(this.translateEnumEntry("ValveThroughSensor", ValveThroughSensor.PrimaryValve.ToString()));
             valveThroughSensorAL.Add(this.translateEnumEntry("ValveThroughSensor", ValveThroughSensor.SecondaryValve.ToString()));
 
+            // Rebinding resets the selection. The handler is off meanwhile, so that no change is
+            // sent, and the shown selection is put back.
+            System.Windows.Forms.ComboBox[] comboBoxes = new System.Windows.Forms.ComboBox[] { this.cbDigitalAgitatorSpeed,
+                this.cbDigitalFeedpumpSpeed, this.cbShutOfValves, this.cbThrottleValves, this.cbMillDirection, this.cbValveSensorActive };
+            int[] selectedIndexes = new int[comboBoxes.Length];
+            for (int i = 0; i < comboBoxes.Length; i++)
+            {
+                selectedIndexes[i] = comboBoxes[i].SelectedIndex;
+                comboBoxes[i].SelectedIndexChanged -= new System.EventHandler(this.combobox_SelectedIndexChanged);
+            }
+
             // Each agitator and feed pump list gets its own copy. Two combo boxes bound to the
             // same list object share one binding position, so a selection in one would move the
             // other.
             this.cbDigitalAgitatorSpeed.DataSource = digitalSpeedAL.Clone();
             this.cbDigitalFeedpumpSpeed.DataSource = digitalSpeedAL.Clone();
-            // Setting DataSource can raise SelectedIndexChanged, and with it a send, if the
-            // handler's comparison finds a difference.
             this.cbShutOfValves.DataSource = this.shutOffValveAL;
             this.cbThrottleValves.DataSource = this.throttleValveAL;
             this.cbMillDirection.DataSource = this.millDirectionAL;
             this.cbValveSensorActive.DataSource = this.valveThroughSensorAL;
+
+            for (int i = 0; i < comboBoxes.Length; i++)
+            {
+                comboBoxes[i].SelectedIndex = selectedIndexes[i];
+                comboBoxes[i].SelectedIndexChanged += new System.EventHandler(this.combobox_SelectedIndexChanged);
+            }
         }
 
         /// <summary>
@@ -1001,9 +1016,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             {
                 keepAliveThread = new Thread(new ThreadStart(this.sendKeepAliveToProcessController));
                 keepAliveThread.IsBackground = true;
-                keepAliveThread.Start();
-
                 PdaController_BW.Instance.ThreadStarted(keepAliveThread);
+                keepAliveThread.Start();
             }
 
             ServiceWatcher_BC.Instance.StartMonitoringProcessController();
@@ -1070,6 +1084,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 {
                     foreach (ManualEquipmentStatus manualEquipmentStatus in this.currentlyChangingManualEquipmentStatusHT.Values)
                     {
+                        // A pending change of another scale waits until that scale is shown again.
+                        if (manualEquipmentStatus.ScaleId != this.nudScaleNo.Value)
+                        {
+                            continue;
+                        }
                         if (!this.manualEquipmentStatusHT.ContainsKey(manualEquipmentStatus.PdaManualOperationChanged))
                         {
                             //Something on the process controller has changed, so the value on the PDA is invalid
@@ -1985,29 +2004,28 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 this.scaleThreeManualEquipmentStatusHT = new Hashtable();
                 this.scaleFourManualEquipmentStatusHT = new Hashtable();
                 this.scaleFiveManualEquipmentStatusHT = new Hashtable();
-            }
 
-
-            foreach (ManualEquipmentStatus manualEquipmentStatus in e.ManualOperationEquipementAL)
-            {
-                // Entries with a ScaleId outside 1 to 5 are dropped.
-                switch (manualEquipmentStatus.ScaleId)
+                foreach (ManualEquipmentStatus manualEquipmentStatus in e.ManualOperationEquipementAL)
                 {
-                    case 1:
-                        this.scaleOneManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
-                        break;
-                    case 2:
-                        this.scaleTwoManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
-                        break;
-                    case 3:
-                        this.scaleThreeManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
-                        break;
-                    case 4:
-                        this.scaleFourManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
-                        break;
-                    case 5:
-                        this.scaleFiveManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
-                        break;
+                    // Entries with a ScaleId outside 1 to 5 are dropped.
+                    switch (manualEquipmentStatus.ScaleId)
+                    {
+                        case 1:
+                            this.scaleOneManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
+                            break;
+                        case 2:
+                            this.scaleTwoManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
+                            break;
+                        case 3:
+                            this.scaleThreeManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
+                            break;
+                        case 4:
+                            this.scaleFourManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
+                            break;
+                        case 5:
+                            this.scaleFiveManualEquipmentStatusHT[manualEquipmentStatus.PdaManualOperationChanged] = manualEquipmentStatus;
+                            break;
+                    }
                 }
             }
             // Invoke blocks until setData has run on the UI thread. It needs the window handle to
@@ -2027,9 +2045,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             {
                 this.keepAliveThread = new Thread(new ThreadStart(this.sendKeepAliveToProcessController));
                 this.keepAliveThread.IsBackground = true;
-                this.keepAliveThread.Start();
-
                 PdaController_BW.Instance.ThreadStarted(this.keepAliveThread);
+                this.keepAliveThread.Start();
             }
         }
 
@@ -2058,9 +2075,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     {
                         this.keepAliveThread = new Thread(new ThreadStart(this.sendKeepAliveToProcessController));
                         this.keepAliveThread.IsBackground = true;
+                        PdaController_BW.Instance.ThreadStarted(this.keepAliveThread);
                         this.keepAliveThread.Start();
-                    	
-	                	PdaController_BW.Instance.ThreadStarted(this.keepAliveThread);
                     }
                 }
             }

@@ -148,8 +148,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             {
                 keepAliveThread = new Thread(new ThreadStart(sendKeepAliveToProcessController));
                 keepAliveThread.IsBackground = true;
-                keepAliveThread.Start();
                 PdaController_BW.Instance.ThreadStarted(keepAliveThread);
+                keepAliveThread.Start();
             }
 
             ServiceWatcher_BC.Instance.StartMonitoringProcessController();
@@ -180,8 +180,18 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             millDirectionAL.Add(translateEnumEntry("MillDirection", MillDirection.Forward.ToString()));
             millDirectionAL.Add(translateEnumEntry("MillDirection", MillDirection.Backward.ToString()));
 
+            // Rebinding resets the selection. The handler is off meanwhile, so that no change is
+            // sent, and the shown selection is put back.
+            int mixerSpeedIndex = cbDigitalMixerSpeed.SelectedIndex;
+            int millDirectionIndex = cbMillDirection.SelectedIndex;
+            cbDigitalMixerSpeed.SelectedIndexChanged -= new System.EventHandler(this.cb_SelectedIndexChanged);
+            cbMillDirection.SelectedIndexChanged -= new System.EventHandler(this.cb_SelectedIndexChanged);
             cbDigitalMixerSpeed.DataSource = digitalSpeedAL;
             cbMillDirection.DataSource = millDirectionAL;
+            cbDigitalMixerSpeed.SelectedIndex = mixerSpeedIndex;
+            cbMillDirection.SelectedIndex = millDirectionIndex;
+            cbDigitalMixerSpeed.SelectedIndexChanged += new System.EventHandler(this.cb_SelectedIndexChanged);
+            cbMillDirection.SelectedIndexChanged += new System.EventHandler(this.cb_SelectedIndexChanged);
         }
         #endregion
 
@@ -227,6 +237,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     {
                         foreach (ManualEquipmentStatus med in currentlyChangingManualEquipmentStatusHT.Values)
                         {
+                            // A pending change of another tank waits until that tank is shown again.
+                            if (med.ScaleId != (int)nudTankNo.Value)
+                            {
+                                continue;
+                            }
                             // A pending key the controller has not reported yet is added, so the
                             // control still shows the user's choice.
                             if (!manualEquipmentStatusHT.ContainsKey(med.PdaManualOperationChanged))
@@ -371,23 +386,23 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 scaleOneManualEquipmentStatusHT = new Hashtable();
                 scaleTwoManualEquipmentStatusHT = new Hashtable();
                 scaleThreeManualEquipmentStatusHT = new Hashtable();
-            }
 
-            foreach (ManualEquipmentStatus mes in e.ManualOperationEquipementAL)
-            {
-                // Entries for scales other than 1 to 3 are ignored. When one scale has the same
-                // key more than once, the last entry wins.
-                switch (mes.ScaleId)
-				{
-                    case 1:
-                    scaleOneManualEquipmentStatusHT[mes.PdaManualOperationChanged] = mes;
-                    break;
-                    case 2:
-                    scaleTwoManualEquipmentStatusHT[mes.PdaManualOperationChanged] = mes;
-                    break;
-                    case 3:
-                    scaleThreeManualEquipmentStatusHT[mes.PdaManualOperationChanged] = mes;
-                    break;
+                foreach (ManualEquipmentStatus mes in e.ManualOperationEquipementAL)
+                {
+                    // Entries for scales other than 1 to 3 are ignored. When one scale has the same
+                    // key more than once, the last entry wins.
+                    switch (mes.ScaleId)
+					{
+                        case 1:
+                        scaleOneManualEquipmentStatusHT[mes.PdaManualOperationChanged] = mes;
+                        break;
+                        case 2:
+                        scaleTwoManualEquipmentStatusHT[mes.PdaManualOperationChanged] = mes;
+                        break;
+                        case 3:
+                        scaleThreeManualEquipmentStatusHT[mes.PdaManualOperationChanged] = mes;
+                        break;
+                    }
                 }
             }
 
@@ -426,8 +441,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 {
                     keepAliveThread = new Thread(new ThreadStart(sendKeepAliveToProcessController));
                     keepAliveThread.IsBackground = true;
-                    keepAliveThread.Start();
                     PdaController_BW.Instance.ThreadStarted(keepAliveThread);
+                    keepAliveThread.Start();
                 }
             }
         }
@@ -447,8 +462,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             {
                 keepAliveThread = new Thread(new ThreadStart(sendKeepAliveToProcessController));
                 keepAliveThread.IsBackground = true;
-                keepAliveThread.Start();
                 PdaController_BW.Instance.ThreadStarted(keepAliveThread);
+                keepAliveThread.Start();
             }
         }
         #endregion

@@ -585,9 +585,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
                 //Find rowIndex
                 int rowIndex = i + 1;
-                if ((int)this.lanrarexCustomGrid1.CustomGrid[rowIndex, "Id"] != pdaPen.Id)
+                if (rowIndex >= this.lanrarexCustomGrid1.CustomGrid.Rows.Count || (int)this.lanrarexCustomGrid1.CustomGrid[rowIndex, "Id"] != pdaPen.Id)
                 {
                     rowIndex = this.getRowIndexToPdaPen(pdaPen);
+                }
+                // A pen that no grid row shows is skipped.
+                if (rowIndex < 1)
+                {
+                    continue;
                 }
                 // Unlike checkGridStyle, the last check here restyles a row only while it still
                 // shows the error or updated style. A row with any other style is left as it is
@@ -837,6 +842,12 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         /// <param name="e"></param>
         private void Instance_PensUpdatedEventHandler(object sender, PensUpdatedEventArgs e)
         {
+            // The list is changed on the UI thread only, where updatePdaPenView rebuilds it too.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<PensUpdatedEventArgs>(this.Instance_PensUpdatedEventHandler), sender, e);
+                return;
+            }
             // BeginInit holds back the grid while many list changes are made, and the matching
             // EndInit runs through Invoke at the end. Row styles are also set through Invoke,
             // because grid rows may only be touched on the thread that created the grid.
@@ -916,8 +927,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             catch (Exception ex)
             {
                 // Any failure is logged, and the pens after the failing one in this update are not
-                // processed.
+                // processed. The grid is let go again, so it keeps refreshing.
                 ErrorLogger_BC.Instance.LogErrorToLogFile(ex.Message + "\n" + ex.StackTrace);
+                this.penList.EndInit();
             }
         }
 
@@ -940,11 +952,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 this.penList.Clear();
                 // The view always starts from every pen in PdaPenHolder, so a change of filter can
                 // bring back pens that an earlier filter had removed.
-                foreach (PdaPen pdaPen in PdaPenHolder.Instance.PdaPenHT.Values)
+                lock (PdaPenHolder.Instance.PdaPenHT.SyncRoot)
                 {
-                    if (this.pdaPenIncludedInView(pdaPen, penGridViewFilter))
+                    foreach (PdaPen pdaPen in PdaPenHolder.Instance.PdaPenHT.Values)
                     {
-                        this.penList.Add(pdaPen);
+                        if (this.pdaPenIncludedInView(pdaPen, penGridViewFilter))
+                        {
+                            this.penList.Add(pdaPen);
+                        }
                     }
                 }
                 //Sort the list
@@ -1242,11 +1257,17 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
             PenGridViewFilter penGridViewFilter = PenGridViewFilterHolder.Instance.PenGridViewFilter;
             TextBox textbox = (TextBox)sender;
+            int bound;
+            // Text that is no whole number, such as a letter or a lone minus, leaves the filter
+            // as it was.
+            if (textbox.Text.Trim().Length > 0 && !Int32.TryParse(textbox.Text.Trim(), out bound))
+            {
+                return;
+            }
             if (textbox == this.txtConditionOneFrom)
             {
-                // An empty box counts as 0. Any other text must be an integer, since
-                // Convert.ToInt32 raises FormatException otherwise. MaxLength 3 keeps entries to
-                // three characters.
+                // An empty box counts as 0. Any other text is an integer here. MaxLength 3 keeps
+                // entries to three characters.
                 if (textbox.Text.Trim().Length > 0)
                 {
                     penGridViewFilter.ConditionOneViewFromValue = Convert.ToInt32(textbox.Text.Trim());
@@ -1336,7 +1357,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
             if (this.txtMovePigsAvgWeightOfMoved.Text.Trim().Length > 0)
             {
-                pdaPenLog.AvgWeightOfMoved = Convert.ToDouble(this.txtMovePigsAvgWeightOfMoved.Text.Trim());
+                pdaPenLog.AvgWeightOfMoved = Convert.ToDouble(this.txtMovePigsAvgWeightOfMoved.Text.Trim().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // The source node is always the logged-on controller. The destination controller and
@@ -1407,7 +1428,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
             if (this.txtAvgWeightOfDead.Text.Trim().Length > 0)
             {
-                pdaPenLog.AvgWeightOfDead = Convert.ToDouble(this.txtAvgWeightOfDead.Text.Trim());
+                pdaPenLog.AvgWeightOfDead = Convert.ToDouble(this.txtAvgWeightOfDead.Text.Trim().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Dead pigs are recorded against the logged-on controller, and no destination fields

@@ -278,13 +278,17 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             {
                 try
                 {
-                    // Input can still be non-numeric, for example pasted text. A FormatException
-                    // then just empties the field so the user can retype.
+                    // Input can still be non-numeric, for example pasted text, or too large for
+                    // an integer. The field is then just emptied so the user can retype.
                     int newSetpoint = Convert.ToInt32(txtNewSetpoint.Text);
                     PdaController_BW.Instance.SetNewSetpoint(newSetpoint);
 
                 }
                 catch (FormatException)
+                {
+                    txtNewSetpoint.Text = "";
+                }
+                catch (OverflowException)
                 {
                     txtNewSetpoint.Text = "";
                 }

@@ -171,10 +171,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 if (txtFarmId.Text.Trim().Length > 0)
                 {
                     PdaSetting pdaSetting = PdaSettingsHolder_BC.Instance.getPdaSetting(PdaSettingsType.FarmId);
-                    // Keypress filtering allows digits and backspace only, but a value too large
-                    // for Int32 still reaches Convert.ToInt32.
-                    int newValue = Convert.ToInt32(txtFarmId.Text.Trim());
-                    if (newValue != pdaSetting.IntValue)
+                    // Keypress filtering allows digits and backspace only, but a value can still be
+                    // too large for Int32; the box then shows the stored value again.
+                    int newValue;
+                    if (!Int32.TryParse(txtFarmId.Text.Trim(), out newValue))
+                    {
+                        txtFarmId.Text = pdaSetting.IntValue.ToString();
+                    }
+                    else if (newValue != pdaSetting.IntValue)
                     {
                         pdaSetting.IntValue = newValue;
                         // On a rejected save the box is refilled from the holder so the screen
@@ -195,8 +199,12 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 if (txtMinimumUpdateIntervalInMilliSec.Text.Trim().Length > 0)
                 {
                     PdaSetting pdaSetting = PdaSettingsHolder_BC.Instance.getPdaSetting(PdaSettingsType.UpdateIntervalInMS);
-                    int newValue = Convert.ToInt32(txtMinimumUpdateIntervalInMilliSec.Text.Trim());
-                    if (newValue != pdaSetting.IntValue)
+                    int newValue;
+                    if (!Int32.TryParse(txtMinimumUpdateIntervalInMilliSec.Text.Trim(), out newValue))
+                    {
+                        txtMinimumUpdateIntervalInMilliSec.Text = pdaSetting.IntValue.ToString();
+                    }
+                    else if (newValue != pdaSetting.IntValue)
                     {
                         pdaSetting.IntValue = newValue;
                         if (!PdaSettingsHolder_BC.Instance.updatePdaSetting(pdaSetting))

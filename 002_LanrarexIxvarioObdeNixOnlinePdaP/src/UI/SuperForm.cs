@@ -502,9 +502,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 		}
 		protected void updateNetworkStatusIcon() {
 			ErrorLogger_BC.Instance.LogErrorToLogFile("Set new network status : " + this.networkStatus);
+			Image previousImage = pbNetworkStatus.Image;
 			if (networkStatus == NetworkStatus.Online) {
-				// A new Bitmap is loaded from disk on every update, and the previous image is not
-				// disposed. An unknown status leaves the old icon in place.
+				// A new Bitmap is loaded from disk on every update, and the previous image is
+				// disposed below. An unknown status leaves the old icon in place.
 				pbNetworkStatus.Image = new Bitmap(onlineIconPath);
 			}
 			else if (networkStatus == NetworkStatus.OnlineDisconnectedFromImportExportServer) {
@@ -516,6 +517,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			else if (networkStatus == NetworkStatus.Offline) {
 				pbNetworkStatus.Image = new Bitmap(offlineIconPath);
 			}
+			if (previousImage != null && previousImage != pbNetworkStatus.Image) {
+				previousImage.Dispose();
+			}
 		}
 
 		protected void setAlarmStatusIcon(AlarmStatus alarmStatus) {
@@ -525,6 +529,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			this.Invoke(new updateAlarmStatusIconDelegate(this.updateAlarmStatusIcon));
 		}
 		private void updateAlarmStatusIcon() {
+			Image previousImage = pbAlarm.Image;
 			if (alarmStatus == AlarmStatus.None) {
 				// On no alarm the box is only hidden; the last alarm image is kept.
 				pbAlarm.Visible = false;
@@ -536,6 +541,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			else if (alarmStatus == AlarmStatus.HardAlarm) {
 				pbAlarm.Image = new Bitmap(hardAlarmIconPath);
 				pbAlarm.Visible = true;
+			}
+			if (previousImage != null && previousImage != pbAlarm.Image) {
+				previousImage.Dispose();
 			}
 		}
 		

@@ -93,21 +93,24 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 			float width = 430;
 			int widthCompare = 393;
 			float height = 0;
+			// One Graphics measures all records and is released afterwards.
+			System.Drawing.Graphics graphics = this.CreateGraphics();
 			foreach(SharedComponents.BusinessEntities.PdaPenlog pdaPenlog in PenLogHolder.Instance.PdaPenlogHT.Values)
 			{
 				pdaPenlogView = constructPdaPenlogViewString(pdaPenlog);
 			
-				System.Drawing.SizeF textWidth = this.CreateGraphics().MeasureString(pdaPenlogView, lbPdaPenlog.Font);
+				System.Drawing.SizeF textWidth = graphics.MeasureString(pdaPenlogView, lbPdaPenlog.Font);
 				if (textWidth.Width > width)
 				{
-					System.Drawing.SizeF textSize = this.CreateGraphics().MeasureString(pdaPenlogView, lbPdaPenlog.Font);
+					System.Drawing.SizeF textSize = graphics.MeasureString(pdaPenlogView, lbPdaPenlog.Font);
 					width = textSize.Width;	//  This is the new Width
 				}
-				height  += this.CreateGraphics().MeasureString(pdaPenlogView, lbPdaPenlog.Font).Height;	
+				height  += graphics.MeasureString(pdaPenlogView, lbPdaPenlog.Font).Height;	
 
 				de  = new DictionaryEntry(pdaPenlog.PdaPenlogKey, pdaPenlogView);
 				DisplayData.Add(de);
 			}
+			graphics.Dispose();
 			if (height > widthCompare)
 			{			
 				// The 20 pixels on height and width leave room beyond the measured text; with no

@@ -55,8 +55,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 		/// </summary>
 		/// <returns>A clone of this</returns>
 		public PdaSow clone() {
-			// The Pda* values of the copy come from the plain fields.
-			return new PdaSow(sowId, penId, pcid, isActive, lastModified);
+			// The copy holds the same plain and Pda* values, and no setter checks them again.
+			return (PdaSow)this.MemberwiseClone();
 		}
 		#region Properties
 

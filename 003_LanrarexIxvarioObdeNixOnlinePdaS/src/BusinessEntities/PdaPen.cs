@@ -199,10 +199,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 		/// </summary>
 		/// <returns>A clone of this</returns>
 		public PdaPen clone() {
-			return new PdaPen(id, pcId, name, days, weight, noOfSows, noOfPigs, mixture, deviation, deviationDays, deviationPercent, 
-				distributionQuantityKg, percentOfMaxDailyQuantity, penDays, summation, fixedQuantity, valveStatus, feedingValve_Id, 
-				section_Id, group_ID, curve_ID, multiphaseMixture, isActive, lastModified, this.PdaLastSyncSucceeded, 
-				this.PdaPenSynchronizedWithServer);
+			// The copy keeps the PDA-side values and their stamp, so a cancelled edit gets them back.
+			return (PdaPen)this.MemberwiseClone();
 		}
 
 		public long LastModified {
