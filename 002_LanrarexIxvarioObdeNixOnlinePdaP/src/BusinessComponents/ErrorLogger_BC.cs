@@ -53,11 +53,18 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
 		}
 		~ErrorLogger_BC()
 		{
-			// The writer is missing when the constructor could not open the log file.
+			// The writer is missing when the constructor could not open the log file, and its
+			// file may already be closed by its own finalizer when the program ends.
 			if (this.txtWriter != null)
 			{
-				this.txtWriter.Flush();
-				this.txtWriter.Close();
+				try
+				{
+					this.txtWriter.Flush();
+					this.txtWriter.Close();
+				}
+				catch (ObjectDisposedException)
+				{
+				}
 			}
 		}
 		public void LogErrorToLogFile(string errorMessage)

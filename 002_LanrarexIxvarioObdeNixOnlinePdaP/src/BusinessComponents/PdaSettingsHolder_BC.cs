@@ -54,9 +54,15 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
         {
             lock (pdaSettingsHT.SyncRoot)
             {
-                // Replaces the whole table with what the file holds rather than merging, so
-                // entries absent from the file are gone afterwards.
-                pdaSettingsHT = XmlServiceAgent.Instance.LoadAllPdaSettingsFromXmlFile();
+                // Replaces the table's content with what the file holds rather than merging, so
+                // entries absent from the file are gone afterwards. The table itself stays, so
+                // every lock is on the same SyncRoot.
+                Hashtable loadedPdaSettingsHT = XmlServiceAgent.Instance.LoadAllPdaSettingsFromXmlFile();
+                pdaSettingsHT.Clear();
+                foreach (DictionaryEntry entry in loadedPdaSettingsHT)
+                {
+                    pdaSettingsHT.Add(entry.Key, entry.Value);
+                }
             }
         }
 
