@@ -301,18 +301,18 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 				// is disabled in the meantime.
 				validateLogOnResult = PdaController_BW.Instance.LogOnProcessController(this.txtUserName.Text, this.txtPassword.Text, 
 					((ViewProcessController)(this.cbProcessController.SelectedValue)).ProcessControllerId);
-				if (validateLogOnResult == ValidateLogOnResult.LogOnOk)
+				if (validateLogOnResult == ValidateLogOnResult.Succeed)
 				{
 					PdaController_BW.Instance.setVisibleForm(PdaController_BW.Instance.ProcessControllerStatusForm);
                     // The password is cleared after every result and the user name is kept.
                     this.txtPassword.Text = "";
 				}
-				else if (validateLogOnResult == ValidateLogOnResult.LogOnFailed)
+				else if (validateLogOnResult == ValidateLogOnResult.UserNameOrPasswordIncorrect)
 				{
 					this.lblLogOnFailed.Visible = true;
                     this.txtPassword.Text = "";
 				}
-				else if (validateLogOnResult == ValidateLogOnResult.NoContactWithLogOffServer)
+				else if (validateLogOnResult == ValidateLogOnResult.ConnectionWithServerFailed)
 				{
 					this.lblLogOnFailed.Visible = true;
                     this.txtPassword.Text = "";

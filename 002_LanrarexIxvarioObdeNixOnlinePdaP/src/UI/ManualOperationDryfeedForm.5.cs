@@ -25,7 +25,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         {
             setNetworkStatusIcon(eventArgs.NewNetworkStatus);
 
-            if (ServiceWatcher_BC.Instance.OperationMode == OperationMode.DryfeedScale)
+            if (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Manual)
             {
                 // The field is cleared by sendKeepAliveToProcessController when its loop ends,
                 // which lets a later status change start a fresh thread.
@@ -51,11 +51,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             }
             else
             {
-                if (alarm.AlarmType == AlarmType.SOFT_ALARM)
+                if (alarm.AlarmType == AlarmType.SoftAlarm)
                 {
                     setAlarmStatusIcon(AlarmStatus.SoftAlarm);
                 }
-                else if (alarm.AlarmType == AlarmType.HARD_ALARM)
+                else if (alarm.AlarmType == AlarmType.HardAlarm)
                 {
                     setAlarmStatusIcon(AlarmStatus.HardAlarm);
                     // A hard alarm starts the keep-alive without checking the operation mode, but
@@ -120,7 +120,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         {
             // Sends one keep-alive per second for as long as the mode stays DryfeedScale; the mode
             // is checked again before every packet.
-            while (ServiceWatcher_BC.Instance.OperationMode == OperationMode.DryfeedScale)
+            while (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Manual)
             {
                 try
                 {
@@ -225,7 +225,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 // counts as failure.
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(manEquipment);
                 updatingEquipmentStatus = false;
-                if (result != Result.Connected)
+                if (result != Result.Success)
                 {//operation failed, restore changed scale and show the message;
                         lock (currentlyChangingManualEquipmentStatusHT.SyncRoot)
                         {
@@ -314,7 +314,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(manEquipment);
                 updatingEquipmentStatus = false;
-                if (result != Result.Connected)
+                if (result != Result.Success)
                 {//operation failed, restore changed scale and show the message
                    lock (currentlyChangingManualEquipmentStatusHT.SyncRoot)
                         {
@@ -402,7 +402,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(manEquipment);
                 updatingEquipmentStatus = false;
-                if (result != Result.Connected)
+                if (result != Result.Success)
                 {//operation failed, restore changed scale and show the message
                         lock (currentlyChangingManualEquipmentStatusHT.SyncRoot)
                         {
@@ -483,7 +483,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(manEquipment);
                 updatingEquipmentStatus = false;
-                if (result != Result.Connected)
+                if (result != Result.Success)
                 {//operation failed, restore changed scale and show the message
                    lock (currentlyChangingManualEquipmentStatusHT.SyncRoot)
                         {
@@ -569,7 +569,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(manEquipment);
                 updatingEquipmentStatus = false;
-                if (result != Result.Connected)
+                if (result != Result.Success)
                 {//operation failed, restore changed scale and show the message;
                         lock (currentlyChangingManualEquipmentStatusHT.SyncRoot)
                         {
@@ -650,7 +650,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(manEquipment);
                 updatingEquipmentStatus = false;
-                if (result != Result.Connected)
+                if (result != Result.Success)
                 {//operation failed, restore changed scale and show the message;
                         lock (currentlyChangingManualEquipmentStatusHT.SyncRoot)
                         {

@@ -110,7 +110,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     currentlyChangingManualEquipmentStatusHT[ms.PdaManualOperationChanged] = ms;
                 }
                 Result res = PdaController_BW.Instance.ManualEquipmentStatusChange(ms);
-                if (res == Result.Successfull)
+                if (res == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                     // Writing Value back to the control may raise ValueChanged again; the same
@@ -200,7 +200,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     currentlyChangingManualEquipmentStatusHT[ms.PdaManualOperationChanged] = ms;
                 }
                 Result res = PdaController_BW.Instance.ManualEquipmentStatusChange(ms);
-                if (res == Result.Successfull)
+                if (res == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                 }
@@ -298,7 +298,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     currentlyChangingManualEquipmentStatusHT[ms.PdaManualOperationChanged] = ms;
                 }
                 Result res = PdaController_BW.Instance.ManualEquipmentStatusChange(ms);
-                if (res == Result.Successfull)
+                if (res == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                     chb.Checked = Convert.ToBoolean(ms.Status);
@@ -394,7 +394,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     currentlyChangingManualEquipmentStatusHT[ms.PdaManualOperationChanged] = ms;
                 }
                 Result res = PdaController_BW.Instance.ManualEquipmentStatusChange(ms);
-                if (res == Result.Successfull)
+                if (res == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                     txt.Text = ms.Status.ToString();

@@ -1567,7 +1567,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(send_ManualEquipmentStatus);
 
-                if (result == Result.OK)
+                if (result == Result.Success)
                 {
                     this.updatingEquipmentStatus = false;
                     // On success the value is written to the table only. It stays pending until a
@@ -1669,7 +1669,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(send_ManualEquipmentStatus);
 
-                if (result == Result.OK)
+                if (result == Result.Success)
                 {
                     this.updatingEquipmentStatus = false;
                     this.manualEquipmentStatusHT[send_ManualEquipmentStatus.PdaManualOperationChanged] = send_ManualEquipmentStatus;
@@ -1774,7 +1774,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(send_ManualEquipmentStatus);
 
-                if (result == Result.OK)
+                if (result == Result.Success)
                 {
                     this.updatingEquipmentStatus = false;
                     this.manualEquipmentStatusHT[send_ManualEquipmentStatus.PdaManualOperationChanged] = send_ManualEquipmentStatus;
@@ -1867,7 +1867,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
                 Result result = PdaController_BW.Instance.ManualEquipmentStatusChange(send_ManualEquipmentStatus);
 
-                if (result == Result.OK)
+                if (result == Result.Success)
                 {
                     this.updatingEquipmentStatus = false;
                     this.manualEquipmentStatusHT[send_ManualEquipmentStatus.PdaManualOperationChanged] = send_ManualEquipmentStatus;
@@ -2041,7 +2041,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         {
             this.setNetworkStatusIcon(eventArgs.NewNetworkStatus);
             //control threads
-            if (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Semiautomatic && this.keepAliveThread == null)
+            if (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Manual && this.keepAliveThread == null)
             {
                 this.keepAliveThread = new Thread(new ThreadStart(this.sendKeepAliveToProcessController));
                 this.keepAliveThread.IsBackground = true;
@@ -2088,7 +2088,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         /// </summary>
         private void sendKeepAliveToProcessController()
         {
-            while (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Semiautomatic)
+            while (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Manual)
             {
                 try
                 {

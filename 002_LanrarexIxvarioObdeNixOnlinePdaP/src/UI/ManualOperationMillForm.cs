@@ -457,7 +457,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         {
             setNetworkStatusIcon(eventArgs.NewNetworkStatus);
 
-            if (ServiceWatcher_BC.Instance.OperationMode == OperationMode.ManualOperation &&
+            if (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Manual &&
                 keepAliveThread == null)
             {
                 keepAliveThread = new Thread(new ThreadStart(sendKeepAliveToProcessController));
@@ -540,7 +540,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
 
                 Result loPdaCommunicationResult = PdaController_BW.Instance.ManualEquipmentStatusChange(mEqSt);
-                if (loPdaCommunicationResult == Result.Ok)
+                if (loPdaCommunicationResult == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                     // On success the current table is updated at once. The pending entry stays
@@ -620,7 +620,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
 
                 Result loPdaCommunicationResult = PdaController_BW.Instance.ManualEquipmentStatusChange(mEqSt);
-                if (loPdaCommunicationResult == Result.Ok)
+                if (loPdaCommunicationResult == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                     manualEquipmentStatusHT[mEqSt.PdaManualOperationChanged] = mEqSt;
@@ -696,7 +696,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
 
                 Result loPdaCommunicationResult = PdaController_BW.Instance.ManualEquipmentStatusChange(mEqSt);
-                if (loPdaCommunicationResult == Result.Ok)
+                if (loPdaCommunicationResult == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                     manualEquipmentStatusHT[mEqSt.PdaManualOperationChanged] = mEqSt;
@@ -796,7 +796,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 }
 
                 Result loPdaCommunicationResult = PdaController_BW.Instance.ManualEquipmentStatusChange(mEqSt);
-                if (loPdaCommunicationResult == Result.Ok)
+                if (loPdaCommunicationResult == Result.Success)
                 {
                     updatingEquipmentStatus = false;
                     manualEquipmentStatusHT[mEqSt.PdaManualOperationChanged] = mEqSt;
@@ -929,7 +929,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         /// </summary>
         private void sendKeepAliveToProcessController()
         {
-            while (ServiceWatcher_BC.Instance.OperationMode == OperationMode.ManualOperation)
+            while (ServiceWatcher_BC.Instance.OperationMode == OperationMode.Manual)
             {
                 try
                 {

@@ -180,11 +180,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 return;
             }
 
-            if (alarm.AlarmType == AlarmType.Soft)
+            if (alarm.AlarmType == AlarmType.SoftAlarm)
             {
                 setAlarmStatusIcon(AlarmStatus.SoftAlarm);
             }
-            else if (alarm.AlarmType == AlarmType.Hard)
+            else if (alarm.AlarmType == AlarmType.HardAlarm)
             {
                 setAlarmStatusIcon(AlarmStatus.HardAlarm);
             }

@@ -13,9 +13,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 	{
 		private long newUpdated;
 		private ArrayList equipmentList;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.Result result;
+		private Result result;
 
-		public EquipmentStatus(long newUpdated, ArrayList equipmentList, Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.Result result) {
+		public EquipmentStatus(long newUpdated, ArrayList equipmentList, Result result) {
 			this.newUpdated = newUpdated;
 			this.equipmentList = equipmentList;
 			this.result = result;
@@ -32,12 +32,12 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 			set { this.newUpdated = value; }
 		}
 
-		public System.Collections.ArrayList EquipmentList {
+		public ArrayList EquipmentList {
 			get { return this.equipmentList; }
 			set { this.equipmentList = value; }
 		}
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.Result  Result {
+		public Result Result {
 			get { return this.result; }
 			set { this.result = value; }
 		}

@@ -14,8 +14,8 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 		public ProcessController()
 		{			
 		}
-		public ProcessController(int processControllerId, string processControllerName, int farmId, int noOfScales, Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.ProcessControllerType processControllerType, 
-			System.Collections.ArrayList userDataAL) {
+		public ProcessController(int processControllerId, string processControllerName, int farmId, int noOfScales, ProcessControllerType processControllerType, 
+			ArrayList userDataAL) {
 			this.ProcessControllerId = processControllerId;
 			this.ProcessControllerName = processControllerName;
 			this.FarmId = farmId;
@@ -30,12 +30,12 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 		private string processControllerName = "";
 		private int farmId;
 		private int noOfScales = 0;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.ProcessControllerType processControllerType = ProcessControllerType.Default;
+		private ProcessControllerType processControllerType = ProcessControllerType.Default;
 		/// <summary>
 		/// Starts as an empty list, so the parameterless constructor never yields a null
 		/// UserDataAL.
 		/// </summary>
-		private System.Collections.ArrayList userDataAL = new System.Collections.ArrayList();
+		private ArrayList userDataAL = new ArrayList();
 
 		// Properties
 
@@ -59,12 +59,12 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 			set { this.noOfScales = value; }
 		}
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.ProcessControllerType ProcessControllerType {
+		public ProcessControllerType ProcessControllerType {
 			get { return this.processControllerType; }
 			set { this.processControllerType = value; }
 		}
 
-		public System.Collections.ArrayList UserDataAL {
+		public ArrayList UserDataAL {
 			get { return this.userDataAL;}
 			set { this.userDataAL = value;}
 		}

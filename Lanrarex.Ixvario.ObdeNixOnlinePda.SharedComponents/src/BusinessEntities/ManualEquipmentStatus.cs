@@ -12,7 +12,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 	{
 		public ManualEquipmentStatus() {}
 
-		public ManualEquipmentStatus(int status, Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.PdaManualOperationChanged pdaManualOperationChanged, int levelId, int deliveryPlantId, int scaleId) {
+		public ManualEquipmentStatus(int status, PdaManualOperationChanged pdaManualOperationChanged, int levelId, int deliveryPlantId, int scaleId) {
 			this.status = status;
 			this.pdaManualOperationChanged = pdaManualOperationChanged;
 			this.levelId = levelId;
@@ -23,21 +23,21 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 		/// <summary>
 		/// LevelId and DeliveryPlantId stay 0 with this constructor.
 		/// </summary>
-		public ManualEquipmentStatus(int status, Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.PdaManualOperationChanged pdaManualOperationChanged, int scaleId) {
+		public ManualEquipmentStatus(int status, PdaManualOperationChanged pdaManualOperationChanged, int scaleId) {
 			this.status = status;
 			this.pdaManualOperationChanged = pdaManualOperationChanged;
 			this.scaleId = scaleId;
 		}
 
 		private int status;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.PdaManualOperationChanged pdaManualOperationChanged;
+		private PdaManualOperationChanged pdaManualOperationChanged;
 		private int levelId;
 		private int deliveryPlantId;
 		private int scaleId;
 		
 		// Properties
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.PdaManualOperationChanged PdaManualOperationChanged {
+		public PdaManualOperationChanged PdaManualOperationChanged {
 			get { return this.pdaManualOperationChanged; }
 			set { this.pdaManualOperationChanged = value; }
 		}

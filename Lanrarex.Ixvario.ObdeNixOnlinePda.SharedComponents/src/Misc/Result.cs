@@ -1,6 +1,6 @@
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc {
 	/// <summary>
-	/// The answer of a web service operation; OK, Ok, Successfull and Connected are other names of Success.
+	/// The answer of a web service operation.
 	/// </summary>
 	public enum Result : int {
 		Success = 0,
@@ -17,10 +17,6 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc {
 		NoPartialLoadIsPlanned = 11,
 		Failed_NotAuthorized = 12,
 		Failed_InvalidArguments = 13,
-		Failed_UnknownResult = 14,
-		OK = Success,
-		Ok = Success,
-		Successfull = Success,
-		Connected = Success
+		Failed_UnknownResult = 14
 	}
 }

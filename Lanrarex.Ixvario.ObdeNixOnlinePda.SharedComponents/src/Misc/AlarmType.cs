@@ -4,10 +4,6 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc {
 	/// </summary>
 	public enum AlarmType : int {
 		HardAlarm = 0,
-		SoftAlarm = 1,
-		HARD_ALARM = HardAlarm,
-		SOFT_ALARM = SoftAlarm,
-		Hard = HardAlarm,
-		Soft = SoftAlarm
+		SoftAlarm = 1
 	}
 }

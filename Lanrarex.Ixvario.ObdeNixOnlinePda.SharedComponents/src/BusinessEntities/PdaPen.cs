@@ -1,4 +1,5 @@
 using System;
+using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 	/// <summary>
@@ -27,7 +28,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 		private int penDays = 0;
 		private double summation = 0.0;
 		private double fixedQuantity = 0.0;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.FEEDINGVALVE_STATUS valveStatus;
+		private FEEDINGVALVE_STATUS valveStatus;
 		private int feedingValve_Id = 0;
 		private int section_Id = 0;
 		private int group_ID = 0;
@@ -43,7 +44,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 		private int pdaDeviationDays = 0;
 		private int pdaDeviationPercent = 0;
 		private double pdaFixedQuantity = 0.0;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.FEEDINGVALVE_STATUS pdaValveStatus;
+		private FEEDINGVALVE_STATUS pdaValveStatus;
 		private int pdaGroup_ID = 0;
 		private int pdaCurve_ID = 0;
 		private bool isActive;
@@ -77,7 +78,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 		/// <param name="group_Id">Group number</param>
 		/// <param name="curve_Id">Curve number</param>
 		/// <param name="multiphaseMixture">Multiphase mixture used in the pen</param>
-		public PdaPen(int id, int pcId, string name, int days, double weight, int noOfSows, int noOfPigs, int mixture, char deviation, int deviationDays, int deviationPercent, double distributionQuantityKg, double percentOfMaxDailyQuantity, int penDays, double summation, double fixedQuantity, Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.FEEDINGVALVE_STATUS valveStatus, int section_Id, int group_Id, int curve_Id, string multiphaseMixture) {
+		public PdaPen(int id, int pcId, string name, int days, double weight, int noOfSows, int noOfPigs, int mixture, char deviation, int deviationDays, int deviationPercent, double distributionQuantityKg, double percentOfMaxDailyQuantity, int penDays, double summation, double fixedQuantity, FEEDINGVALVE_STATUS valveStatus, int section_Id, int group_Id, int curve_Id, string multiphaseMixture) {
 			this.id = id;
 			this.pcId = pcId;
 			this.name =	 name;
@@ -95,7 +96,6 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 			this.summation = summation;
 			this.fixedQuantity =  fixedQuantity;
 			this.valveStatus = valveStatus;
-			this.feedingValve_Id =	feedingValve_Id;
 			this.section_Id = section_Id;
 			this.group_ID = group_Id;
 			this.curve_ID = curve_Id;
@@ -144,7 +144,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 		/// <param name="lastModified">Last modification date of the pen on the PDA</param>
 		/// <param name="lastSyncSucceeded">Previous Synchronization status</param>
 		/// <param name="pdaPenSynchronizedWithServer">Synchronize status with server</param>
-		public PdaPen(int id, int pcId, string name, int days, double weight, int noOfSows, int noOfPigs, int mixture, char deviation, int deviationDays, int deviationPercent, double distributionQuantityKg, double percentOfMaxDailyQuantity, int penDays, double summation, double fixedQuantity, Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.FEEDINGVALVE_STATUS valveStatus, int feedingValve_Id, int section_Id, int group_Id, int curve_Id, string multiphaseMixture, bool isActive, long lastModified, bool lastSyncSucceeded, bool pdaPenSynchronizedWithServer) {
+		public PdaPen(int id, int pcId, string name, int days, double weight, int noOfSows, int noOfPigs, int mixture, char deviation, int deviationDays, int deviationPercent, double distributionQuantityKg, double percentOfMaxDailyQuantity, int penDays, double summation, double fixedQuantity, FEEDINGVALVE_STATUS valveStatus, int feedingValve_Id, int section_Id, int group_Id, int curve_Id, string multiphaseMixture, bool isActive, long lastModified, bool lastSyncSucceeded, bool pdaPenSynchronizedWithServer) {
 			this.id = id;
 			this.pcId = pcId;
 			this.name =	 name;
@@ -399,7 +399,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 			}
 		}
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.FEEDINGVALVE_STATUS ValveStatus
+		public FEEDINGVALVE_STATUS ValveStatus
 		{
 			get
 			{
@@ -560,10 +560,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities {
 					this.pdaFixedQuantity = value; }
 		}
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.FEEDINGVALVE_STATUS PdaValveStatus {
+		public FEEDINGVALVE_STATUS PdaValveStatus {
 			get { return this.pdaValveStatus; }
 			// Rejects integers cast to the enum that match none of its named members.
-			set { if (!Enum.IsDefined(typeof(Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.FEEDINGVALVE_STATUS), value)) {
+			set { if (!Enum.IsDefined(typeof(FEEDINGVALVE_STATUS), value)) {
 							throw new Exception("Data validation: (PdaValveStatus) not a valid enum value was " + value);
 					}
 					this.pdaValveStatus = value; }

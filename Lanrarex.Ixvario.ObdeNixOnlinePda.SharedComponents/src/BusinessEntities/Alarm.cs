@@ -11,13 +11,13 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 	public class Alarm
 	{	
 		private int id;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.AlarmStatus alarmStatus;
+		private AlarmStatus alarmStatus;
 		private string alarmText;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.AlarmType alarmType;
+		private AlarmType alarmType;
 		private int processControllerId;
 
-		public Alarm (int id, Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.AlarmStatus alarmStatus, string alarmText, 
-      Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.AlarmType alarmType, int processControllerId) {
+		public Alarm (int id, AlarmStatus alarmStatus, string alarmText, 
+      AlarmType alarmType, int processControllerId) {
 			this.id = id; 
 			this.alarmStatus = alarmStatus;
 			this.alarmText = alarmText;
@@ -39,7 +39,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 			set { this.id = value; }
 		}
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.AlarmStatus AlarmStatus {
+		public AlarmStatus AlarmStatus {
 			get { return this.alarmStatus; }
 			set { this.alarmStatus = value; }
 		}
@@ -54,7 +54,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 			set { this.processControllerId = value; }
 		}
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.AlarmType AlarmType {
+		public AlarmType AlarmType {
 			get { return this.alarmType; }
 			set { this.alarmType = value; }
 		}

@@ -1,4 +1,5 @@
 using System;
+using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
 
 namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 {
@@ -21,7 +22,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 		/// </summary>
 		private DateTime clock;
 		private DateTime programClock;
-		private Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.OperationMode operationMode;
+		private OperationMode operationMode;
 
 		public string OperationMessage {
 			get { return this.operationMessage; }
@@ -48,7 +49,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 			set { this.programClock = value; }
 		}
 
-		public Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc.OperationMode OperationMode {
+		public OperationMode OperationMode {
 			get { return this.operationMode; }
 			set { this.operationMode = value; }
 		}
