@@ -8,12 +8,12 @@ namespace CustomGrid
 {
 	public partial class ShowHideDialog : System.Windows.Forms.Form
 	{
-		private C1.Win.C1FlexGrid.ColumnCollection columnCollection;
+		private ColumnCollection columnCollection;
 		int curX = 3;
 		int curY = 3;
 		private string xmlSettingsFile = "";
 		
-		public ShowHideDialog(C1.Win.C1FlexGrid.ColumnCollection columnCollection, string formName , string closeBtnName, string xmlSettingsFile)
+		public ShowHideDialog(ColumnCollection columnCollection, string formName , string closeBtnName, string xmlSettingsFile)
 		{
 			InitializeComponent();
 			this.Text = formName;
@@ -60,15 +60,15 @@ namespace CustomGrid
 		public void checkBox_CheckStateChanged(object sender , EventArgs e)
 		{
 			CheckBox control = (CheckBox)sender;
-			columnCollection[control.Tag.ToString()].Visible = (control.CheckState == CheckState.Checked) ? true : false;
+			columnCollection[control.Tag.ToString()].Visible = control.CheckState == CheckState.Checked;
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnClose_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
 
-		private void CustomizeGridDialog_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void ShowHideDialog_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (xmlSettingsFile != "")
 			{

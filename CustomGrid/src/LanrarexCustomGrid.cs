@@ -40,8 +40,7 @@ namespace CustomGrid
 		#region private methods
 		private string GetAppPath()
 		{
-			string filePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-			return filePath;
+			return System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 		}
 		#endregion
 		#region public members

@@ -40,7 +40,6 @@ namespace CustomGrid.BuisnessComponents
         /// <param name="columns">columns for saving settings of visible property only in this instance</param>
         public void saveSettings(string gridName, ColumnCollection columns)
         {
-            XmlDocument xmlDoc = new XmlDocument();       //* Create an XML document object
             XmlTextWriter textWriter = null;
 
             #region XML CREATION
@@ -192,8 +191,7 @@ namespace CustomGrid.BuisnessComponents
         {
             // This is the folder of this library's module, which need not be the process's current
             // directory.
-            string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-            return strPath;
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
         }
     }
 }
