@@ -15,7 +15,7 @@ trap 'kill $WS_PID 2>/dev/null' EXIT
 for i in $(seq 1 60); do (echo > /dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.5; done
 
 export MONO_IOMAP=all XENVIRONMENT=$ROOT/.Xresources-192
-cd 002_LanrarexIxvarioObdeNixOnlinePdaP/bin/Debug/net48
+cd Lanrarex.Ixvario.ObdeNixOnlinePda.Pda/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then
 	mono OnlinePda.exe
 else

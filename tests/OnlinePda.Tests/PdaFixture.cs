@@ -27,7 +27,7 @@ namespace OnlinePda.Tests
 			string source = Dir;
 			while (!File.Exists(Path.Combine(source, "OnlinePda.sln")))
 				source = Path.GetDirectoryName(source);
-			source = Path.Combine(source, "002_LanrarexIxvarioObdeNixOnlinePdaP", "Resources");
+			source = Path.Combine(source, "Lanrarex.Ixvario.ObdeNixOnlinePda.Pda", "Resources");
 			foreach (string file in Directory.GetFiles(source, "*.xml"))
 				File.Copy(file, Path.Combine(Dir, "Resources", Path.GetFileName(file)), true);
 			foreach (string file in Directory.GetFiles(Path.Combine(Dir, "Resources"), "PenData_*.xml"))
