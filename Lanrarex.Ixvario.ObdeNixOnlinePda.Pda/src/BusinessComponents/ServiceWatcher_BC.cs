@@ -49,7 +49,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
         private DateTime programClock=new DateTime(0);
         private OperationMode operationMode;
 
-        private bool monitoringOnlineProcessCotrollers = false;
+        private bool monitorOnlineProcessControllers = false;
         private bool monitorProcessController = false;
         private bool monitorManualOperation = false;
         private bool monitorPens = false;
@@ -196,10 +196,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
 			{
                 // Checking and setting the flag under the lock means repeated calls start at most
                 // one thread. A background thread does not keep the process alive.
-                if (monitoringOnlineProcessCotrollers == false)
+                if (monitorOnlineProcessControllers == false)
 				{
-                    monitoringOnlineProcessCotrollers = true;
-					this.serviceWatcherOnlineProcessControllersThread = new Thread(new ThreadStart(this.monitoringOnlineProcesscontrollers));
+                    monitorOnlineProcessControllers = true;
+					this.serviceWatcherOnlineProcessControllersThread = new Thread(new ThreadStart(this.monitoringOnlineProcessControllers));
 					this.serviceWatcherOnlineProcessControllersThread.IsBackground=true; 
 					this.serviceWatcherOnlineProcessControllersThread.Start();
 					PdaController_BW.Instance.ThreadStarted(this.serviceWatcherOnlineProcessControllersThread);
@@ -216,18 +216,18 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
 			{
                 // Only the flag is cleared. The loop notices it at its next check, so a server
                 // call already in progress still completes.
-                monitoringOnlineProcessCotrollers = false;
+                monitorOnlineProcessControllers = false;
             }
 
         }
  
         /// <summary>
-        /// Summarys the monitoringOnlineProcesscontrollers.
+        /// Summarys the monitoringOnlineProcessControllers.
         /// </summary>
         /// <returns>N/A</returns>
-        private void monitoringOnlineProcesscontrollers()
+        private void monitoringOnlineProcessControllers()
         {
-            while (monitoringOnlineProcessCotrollers)
+            while (monitorOnlineProcessControllers)
             {
                 try
                 {
@@ -268,7 +268,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                 catch (ThreadAbortException)
                 {
                     // Clearing the flag makes the finally block skip its sleep.
-                    this.monitoringOnlineProcessCotrollers = false;
+                    this.monitorOnlineProcessControllers = false;
 
                 }
                 catch (Exception ex)
@@ -283,7 +283,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
 
                     // No sleep after a stop or abort, so the thread leaves without waiting a full
                     // interval.
-                    if (monitoringOnlineProcessCotrollers)
+                    if (monitorOnlineProcessControllers)
                     {
                         // The interval is read on each pass, so a changed setting takes effect on
                         // the next cycle.

@@ -163,7 +163,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
                 {
                     for (int i = 0; i < List.Count; i++)
                     {
-                        if (checkIfPdaPensMustBeSwaped(pen1, (PdaPen)list[i], property, sortOrder))
+                        if (checkIfPdaPensMustBeSwapped(pen1, (PdaPen)list[i], property, sortOrder))
                         {
                             List.Insert(i, pen1);
                             break;
@@ -183,7 +183,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessEntities
             }//foreach pen1
         }
 
-        private bool checkIfPdaPensMustBeSwaped(PdaPen pen1, PdaPen pen2, PropertyDescriptor property, ListSortDirection listSortDirection)
+        private bool checkIfPdaPensMustBeSwapped(PdaPen pen1, PdaPen pen2, PropertyDescriptor property, ListSortDirection listSortDirection)
         {
             int returnValue = -1;
 

@@ -536,7 +536,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         /// <summary>
         /// kann nicht angeklick oder verwendet werden
         /// </summary>
-        private void readOnlyCheckbBox_KeyDown(object sender, KeyEventArgs e)
+        private void readOnlyCheckBox_KeyDown(object sender, KeyEventArgs e)
         {
             e.Handled = true;
         }

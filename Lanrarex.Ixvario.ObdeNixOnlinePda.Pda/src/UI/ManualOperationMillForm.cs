@@ -890,7 +890,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         /// <summary>
         /// Swallows keys so a checkbox cannot be toggled from the keyboard.
         /// </summary>
-        private void readOnlyCheckbBox_KeyDown(object sender, KeyEventArgs e)
+        private void readOnlyCheckBox_KeyDown(object sender, KeyEventArgs e)
         {
             e.Handled = true;
         }

@@ -163,7 +163,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         {
             updateAlarm();
             updateClock();
-            updateOpeationMessage();
+            updateOperationMessage();
             updateOperationMode();
             updateProgramClock();
             updateSetpoint();
@@ -205,7 +205,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 
         private void Instance_OperationMessageChangedEventHandler(object sender, EventArgs e)
         {
-            Invoke(new UpdateProcessControllerDataDelegate(updateOpeationMessage));
+            Invoke(new UpdateProcessControllerDataDelegate(updateOperationMessage));
         }
 
         private void Instance_OperationModeChangedEventHandler(object sender, EventArgs e)
@@ -240,7 +240,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             txtClock.Text = ServiceWatcher_BC.Instance.Clock.ToShortTimeString();
         }
 
-        private void updateOpeationMessage()
+        private void updateOperationMessage()
         {
             txtOperationMessage.Text = ServiceWatcher_BC.Instance.OperationMessage;
         }
