@@ -138,7 +138,7 @@ namespace OnlinePda.Tests
 			{
 				Assert.IsType<ManualOperationDryfeedForm>(form);
 				tick(form, "chbPowerLineDP1L1", "chbPowerLineDeliveryPlant1_Clicked");
-				Assert.True(PdaFixture.WaitFor(() => polled(PdaManualOperationChanged.POWER_LINE, 1)));
+				Assert.True(PdaFixture.WaitFor(() => polled(PdaManualOperationChanged.PowerLine, 1)));
 				Assert.True(stillTicked(form, "chbPowerLineDP1L1"));
 			}
 			finally

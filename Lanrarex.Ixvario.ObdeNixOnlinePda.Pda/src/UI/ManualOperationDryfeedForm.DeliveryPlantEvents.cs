@@ -94,9 +94,9 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                     // Power lines and level and return outlets exist per delivery plant and level,
                     // so they are keyed by type, plant and level; for the same key a later entry
                     // in the list overwrites an earlier one.
-                    if (manEquipment.PdaManualOperationChanged == PdaManualOperationChanged.POWER_LINE ||
-                        manEquipment.PdaManualOperationChanged == PdaManualOperationChanged.LEVEL_OUTLET ||
-                        manEquipment.PdaManualOperationChanged == PdaManualOperationChanged.RETURN_OUTLET)
+                    if (manEquipment.PdaManualOperationChanged == PdaManualOperationChanged.PowerLine ||
+                        manEquipment.PdaManualOperationChanged == PdaManualOperationChanged.LevelOutlet ||
+                        manEquipment.PdaManualOperationChanged == PdaManualOperationChanged.ReturnLineOutlet)
                     {
                         scaleOneManualEquipmentStatusHT[getDeliveryPlantEquipmentHTKey(manEquipment.PdaManualOperationChanged, manEquipment.DeliveryPlantId, manEquipment.LevelId)] = manEquipment;
                     }
@@ -156,7 +156,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         private void chbPowerLineDeliveryPlant1_Clicked(object sender, System.EventArgs e)
         {
             CheckBox chb = (CheckBox)sender;
-            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.POWER_LINE;
+            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.PowerLine;
             // Convert.ToInt32 on a bool gives 1 when the box is now checked and 0 when it is now
             // cleared.
             int operatedValue = Convert.ToInt32(chb.Checked);
@@ -252,7 +252,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         private void chbPowerLineDeliveryPlant2_Clicked(object sender, System.EventArgs e)
         {
             CheckBox chb = (CheckBox)sender;
-            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.POWER_LINE;
+            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.PowerLine;
 
             int operatedValue = Convert.ToInt32(chb.Checked);
             int scaleId = 1;
@@ -342,7 +342,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         private void chbLevelOutletDeliveryPlant1_Clicked(object sender, System.EventArgs e)
         {
             CheckBox chb = (CheckBox)sender;
-            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.LEVEL_OUTLET;
+            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.LevelOutlet;
             int operatedValue = Convert.ToInt32(chb.Checked);
             int deliveryPlantId = 1;
             int scaleId = 1;
@@ -425,7 +425,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         private void chbLevelOutletDeliveryPlant2_Clicked(object sender, System.EventArgs e)
         {
             CheckBox chb = (CheckBox)sender;
-            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.LEVEL_OUTLET;
+            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.LevelOutlet;
             int operatedValue = Convert.ToInt32(chb.Checked);
             int deliveryPlantId = 2;
             int scaleId = 1;
@@ -510,7 +510,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         private void chbReturnOutletDeliveryPlant1_Clicked(object sender, System.EventArgs e)
         {
             CheckBox chb = (CheckBox)sender;
-            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.RETURN_OUTLET;
+            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.ReturnLineOutlet;
             int operatedValue = Convert.ToInt32(chb.Checked);
             int deliveryPlantId = 1;
             int scaleId = 1;
@@ -592,7 +592,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         private void chbReturnOutletDeliveryPlant2_Clicked(object sender, System.EventArgs e)
         {
             CheckBox chb = (CheckBox)sender;
-            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.RETURN_OUTLET;
+            PdaManualOperationChanged equipmentType = PdaManualOperationChanged.ReturnLineOutlet;
             int operatedValue = Convert.ToInt32(chb.Checked);
             int deliveryPlantId = 2;
             int scaleId = 1;

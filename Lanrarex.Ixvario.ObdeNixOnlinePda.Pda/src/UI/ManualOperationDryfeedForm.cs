@@ -72,15 +72,15 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 				new ManualOperationEquipmentListChangedEventArgs(ServiceWatcher_BC.Instance.ManualOperationEquipementList)
 				);
 
-			// Pre-fills the ignore list with the hopper, mixer and section-direction keys for
-			// indices 1..2 by 1..10, giving 60 entries: three kinds times 2 times 10.
+			// Pre-fills the ignore list with the power line, level outlet and return outlet keys of
+			// delivery plants 1..2 and levels 1..10, giving 60 entries: three kinds times 2 times 10.
 			for (int i = 1; i <= 2; i++)
 			{
 				for (int j = 1; j <= 10; j++)
 				{
-					this.ignorePdaManualOperationChangedStatusAL.Add(this.getDeliveryPlantEquipmentHTKey(PdaManualOperationChanged.dryfeedHopperPrimarySecondary, i, j));
-					this.ignorePdaManualOperationChangedStatusAL.Add(this.getDeliveryPlantEquipmentHTKey(PdaManualOperationChanged.dryfeedDigitalMixer, i, j));
-					this.ignorePdaManualOperationChangedStatusAL.Add(this.getDeliveryPlantEquipmentHTKey(PdaManualOperationChanged.dryfeedSectionDirection, i, j));
+					this.ignorePdaManualOperationChangedStatusAL.Add(this.getDeliveryPlantEquipmentHTKey(PdaManualOperationChanged.PowerLine, i, j));
+					this.ignorePdaManualOperationChangedStatusAL.Add(this.getDeliveryPlantEquipmentHTKey(PdaManualOperationChanged.LevelOutlet, i, j));
+					this.ignorePdaManualOperationChangedStatusAL.Add(this.getDeliveryPlantEquipmentHTKey(PdaManualOperationChanged.ReturnLineOutlet, i, j));
 				}
 			}
 		}

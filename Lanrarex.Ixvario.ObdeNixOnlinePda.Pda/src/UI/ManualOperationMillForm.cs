@@ -317,10 +317,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
                 setCheckBoxStatus(chbActiveDeliveryPassage, PdaManualOperationChanged.ActiveDeliveryPassage);
                 setCheckBoxStatus(chbStartingDeliveryPassage, PdaManualOperationChanged.StartingDeliveryPassage);
 
-                setCheckBoxStatus(chbRelayHardAlarmNormalyOpen, PdaManualOperationChanged.RelayHardALarmNormalyOpen);
-                setCheckBoxStatus(chbRelayHardAlarmNormalyClosed, PdaManualOperationChanged.RelayHardALarmNormalyClosed);
-                setCheckBoxStatus(chbRelaySoftAlarmNormalyOpen, PdaManualOperationChanged.RelaySoftALarmNormalyOpen);
-                setCheckBoxStatus(chbRelaySoftAlarmNormalyClosed, PdaManualOperationChanged.RelaySoftALarmNormalyClosed);
+                setCheckBoxStatus(chbRelayHardAlarmNormalyOpen, PdaManualOperationChanged.RelayHardAlarmNormalyOpen);
+                setCheckBoxStatus(chbRelayHardAlarmNormalyClosed, PdaManualOperationChanged.RelayHardAlarmNormalyClosed);
+                setCheckBoxStatus(chbRelaySoftAlarmNormalyOpen, PdaManualOperationChanged.RelaySoftAlarmNormalyOpen);
+                setCheckBoxStatus(chbRelaySoftAlarmNormalyClosed, PdaManualOperationChanged.RelaySoftAlarmNormalyClosed);
                 #endregion
             }
         }
@@ -492,10 +492,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             else if (checkBox == chbIntakeOutletOverMixingTankOpen) { loActivePdaManualOperationChanged = PdaManualOperationChanged.IntakeOutletOverMixingTankOpen; }	//5
             else if (checkBox == chbMillIsRunning) { loActivePdaManualOperationChanged = PdaManualOperationChanged.MillIsRunning; }  	//6
             else if (checkBox == chbPreparationEquipmentInOperation) { loActivePdaManualOperationChanged = PdaManualOperationChanged.PreparationEquipmentInOperation; } //7
-            else if (checkBox == chbRelayHardAlarmNormalyClosed) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelayHardALarmNormalyClosed; }	//8
-            else if (checkBox == chbRelayHardAlarmNormalyOpen) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelayHardALarmNormalyOpen; }	//9
-            else if (checkBox == chbRelaySoftAlarmNormalyClosed) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelaySoftALarmNormalyClosed; }	//10
-            else if (checkBox == chbRelaySoftAlarmNormalyOpen) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelaySoftALarmNormalyOpen; }	//11
+            else if (checkBox == chbRelayHardAlarmNormalyClosed) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelayHardAlarmNormalyClosed; }	//8
+            else if (checkBox == chbRelayHardAlarmNormalyOpen) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelayHardAlarmNormalyOpen; }	//9
+            else if (checkBox == chbRelaySoftAlarmNormalyClosed) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelaySoftAlarmNormalyClosed; }	//10
+            else if (checkBox == chbRelaySoftAlarmNormalyOpen) { loActivePdaManualOperationChanged = PdaManualOperationChanged.RelaySoftAlarmNormalyOpen; }	//11
             else if (checkBox == chbOutletUnderMixingTank) { loActivePdaManualOperationChanged = PdaManualOperationChanged.OutletUnderMixingTankOpen; }	//12
             else if (checkBox == chbOpenOutlet) { loActivePdaManualOperationChanged = PdaManualOperationChanged.OpenOutlet; }	//13
             #endregion
