@@ -281,7 +281,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                     }
                 }
 
-                DateTime pennsInsertXmlStartTime = DateTime.Now;
+                DateTime pensInsertXmlStartTime = DateTime.Now;
                 // New and changed pens are written to XML in one call before listeners hear about
                 // them, so the file is already current when handlers run.
                 XmlServiceAgent.Instance.InsertUpdatePdaPenInXml(this.processControllerId, insertedPensAL, copiedPensAL);
@@ -289,7 +289,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                 this.OnPensUpdated(updatedPensAL, pensToBeDeletedAL);
                 DateTime onPenUpdatedEndTime = DateTime.Now;
 
-                ErrorLogger_BC.Instance.LogErrorToLogFile("XmlServiceAgent.Instance.InsertUpdatePdaPenInXml call time in sec.: " + penInsertXmlEndTime.Subtract(pennsInsertXmlStartTime).TotalSeconds);
+                ErrorLogger_BC.Instance.LogErrorToLogFile("XmlServiceAgent.Instance.InsertUpdatePdaPenInXml call time in sec.: " + penInsertXmlEndTime.Subtract(pensInsertXmlStartTime).TotalSeconds);
                 ErrorLogger_BC.Instance.LogErrorToLogFile("this.OnPensUpdated time in sec.: " + onPenUpdatedEndTime.Subtract(penInsertXmlEndTime).TotalSeconds);
                 ErrorLogger_BC.Instance.LogErrorToLogFile("UpdatePdaPenFromImportExportServer time in sec.: " + onPenUpdatedEndTime.Subtract(startTime).TotalSeconds);
             }

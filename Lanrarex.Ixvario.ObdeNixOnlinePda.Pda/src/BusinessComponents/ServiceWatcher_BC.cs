@@ -537,11 +537,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                         processController != null)
                     {
                         nSleepTime = PdaSettingsHolder_BC.Instance.getPdaSetting(PdaSettingsType.UpdateIntervalInMS).IntValue;
-                        Result sucessail = WebServiceAgent.Instance.WaitForEquipmentStatusChange(processController.ProcessControllerId,
+                        Result result = WebServiceAgent.Instance.WaitForEquipmentStatusChange(processController.ProcessControllerId,
                             processController.FarmId, this.lastUpdatedManualEquipmentStatus,this.ScaleId, out lastUpdatedManualEquipmentStatusNew, out updatedManualOperationEquipementList);
                         // The stamp and the list advance only on Success. Any other result repeats
                         // the same request on the next pass.
-                        if (sucessail == Result.Success)
+                        if (result == Result.Success)
                         {
                             this.lastUpdatedManualEquipmentStatus = lastUpdatedManualEquipmentStatusNew;
                             this.ManualOperationEquipementList = updatedManualOperationEquipementList;
@@ -597,7 +597,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
             long lastUpdatedPensTimeStamp = 0;
             long lastUpdatedPensTimeStampNew = 0;
             int nSleepTime = 1000;
-            Result failSuccess;
+            Result result;
             object[] updatedPens, updatedSows;
 			bool doBreak = false;
 
@@ -616,10 +616,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessComponents
                         processController != null && ReadyToReceivePenDataFromServer)
                     {
                         nSleepTime = PdaSettingsHolder_BC.Instance.getPdaSetting(PdaSettingsType.UpdateIntervalInMS).IntValue;
-                        failSuccess = WebServiceAgent.Instance.GetUpdatedPdaPenList(processController.ProcessControllerId,
+                        result = WebServiceAgent.Instance.GetUpdatedPdaPenList(processController.ProcessControllerId,
                             processController.FarmId, lastUpdatedPensTimeStamp, out lastUpdatedPensTimeStampNew, out updatedPens, out updatedSows);
 
-                        if(failSuccess == Result.Success)
+                        if(result == Result.Success)
                         {
                             // Marks the pass that moves the stamp from 0 to a positive value. For
                             // example, with stamp 0 and a server answer of 1234, handlers get

@@ -338,9 +338,9 @@ namespace ScreenOrientation
 		
 		// A null device name targets the default display; flags of 0 apply the change at once. The
 		// result is returned as its enum name text.
-		CDSRet resu = ChangeDisplaySettingsEx(null,dm.Data,IntPtr.Zero,(CDSFlags)0,IntPtr.Zero);
+		CDSRet result = ChangeDisplaySettingsEx(null,dm.Data,IntPtr.Zero,(CDSFlags)0,IntPtr.Zero);
 		
-		return  ""+resu;
+		return  ""+result;
 	}
 }
 #endregion main class

@@ -436,16 +436,16 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
 			try
 			{
 
-				DateTime dt1 = DateTime.Now;
+				DateTime startTime = DateTime.Now;
 				
 				obdeNixWebService.manualOperationKeepAlive(processControllerId, farmId, userName, password);
 			
-				DateTime dt2 = DateTime.Now;
-				if(dt2.Subtract(dt1).TotalSeconds > 5)
+				DateTime endTime = DateTime.Now;
+				if(endTime.Subtract(startTime).TotalSeconds > 5)
 				{
-					ErrorLogger_BC.Instance.LogErrorToLogFile("start moka : " + dt1.ToLongTimeString()+":"+dt1.Millisecond);
-					ErrorLogger_BC.Instance.LogErrorToLogFile("stop moka  : " + dt2.ToLongTimeString()+":"+dt2.Millisecond);
-					ErrorLogger_BC.Instance.LogErrorToLogFile("cmes moka : " + dt2.Subtract(dt1).TotalSeconds);
+					ErrorLogger_BC.Instance.LogErrorToLogFile("start moka : " + startTime.ToLongTimeString()+":"+startTime.Millisecond);
+					ErrorLogger_BC.Instance.LogErrorToLogFile("stop moka  : " + endTime.ToLongTimeString()+":"+endTime.Millisecond);
+					ErrorLogger_BC.Instance.LogErrorToLogFile("cmes moka : " + endTime.Subtract(startTime).TotalSeconds);
 				}
 
 			}

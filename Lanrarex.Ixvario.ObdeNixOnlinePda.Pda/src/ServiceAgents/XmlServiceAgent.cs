@@ -550,11 +550,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.ServiceAgents
                         }
                     }
 
-                    DateTime d1 = System.DateTime.Now;
+                    DateTime startTime = System.DateTime.Now;
                     XmlDocument newPenDataXmlDoc = (XmlDocument)penDataXmlDocument.CloneNode(true);
                     addPenDataXmlDocToSavingQueue(newPenDataXmlDoc);
-                    DateTime d2 = System.DateTime.Now;
-                    ErrorLogger_BC.Instance.LogErrorToLogFile("penDataXmlDocument.Save time in sec.: " + d2.Subtract(d1).TotalSeconds);
+                    DateTime endTime = System.DateTime.Now;
+                    ErrorLogger_BC.Instance.LogErrorToLogFile("penDataXmlDocument.Save time in sec.: " + endTime.Subtract(startTime).TotalSeconds);
                 } //lock
             }
             catch (Exception e)

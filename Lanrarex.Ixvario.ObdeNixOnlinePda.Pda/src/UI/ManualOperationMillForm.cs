@@ -419,19 +419,19 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         /// </summary>
         private void Instance_AlarmChangedEventHandler(object sender, EventArgs e)
         {
-            Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities.Alarm a = ServiceWatcher_BC.Instance.Alarm;
-            if (a == null)
+            Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities.Alarm alarm = ServiceWatcher_BC.Instance.Alarm;
+            if (alarm == null)
             {
                 setAlarmStatusIcon(AlarmStatus.None);
                 return;
             }
 
-            if (a.AlarmType == AlarmType.SoftAlarm)
+            if (alarm.AlarmType == AlarmType.SoftAlarm)
             {
                 setAlarmStatusIcon(AlarmStatus.SoftAlarm);
                 return;
             }
-            if (a.AlarmType == AlarmType.HardAlarm)
+            if (alarm.AlarmType == AlarmType.HardAlarm)
             {
                 setAlarmStatusIcon(AlarmStatus.HardAlarm);
 
@@ -738,14 +738,14 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
         {
             TextBox tb = (TextBox)sender;
 
-            int ln_TemporaryVariable = 0;
+            int loKeySelectValue = 0;
             // The text is parsed and written back in normalized form. Example: "007" becomes "7".
             // Empty text becomes "0". The key filter allows only digits, so the parse sees digits
             // or an empty string.
             if (tb.Text.Trim().Length > 0)
             {
-                ln_TemporaryVariable = Convert.ToInt32(tb.Text.Trim());
-                tb.Text = ln_TemporaryVariable.ToString();
+                loKeySelectValue = Convert.ToInt32(tb.Text.Trim());
+                tb.Text = loKeySelectValue.ToString();
             }
             else
             {
@@ -764,20 +764,20 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             {
                 // The same rule as for checkboxes applies: a value of 0 is sent only when a
                 // different value is known.
-                if (ln_TemporaryVariable == 0)
+                if (loKeySelectValue == 0)
                 {
                     if (manualEquipmentStatusHT.ContainsKey(pdaManualOperationChanged))
                     {
-                        if (((ManualEquipmentStatus)manualEquipmentStatusHT[pdaManualOperationChanged]).Status != ln_TemporaryVariable)
+                        if (((ManualEquipmentStatus)manualEquipmentStatusHT[pdaManualOperationChanged]).Status != loKeySelectValue)
                         {
                             send = true;
                         }
                     }
                 }
-                else if (ln_TemporaryVariable > 0)
+                else if (loKeySelectValue > 0)
                 {
                     if (!manualEquipmentStatusHT.ContainsKey(pdaManualOperationChanged) ||
-                        (manualEquipmentStatusHT.ContainsKey(pdaManualOperationChanged) && ((ManualEquipmentStatus)manualEquipmentStatusHT[pdaManualOperationChanged]).Status != ln_TemporaryVariable))
+                        (manualEquipmentStatusHT.ContainsKey(pdaManualOperationChanged) && ((ManualEquipmentStatus)manualEquipmentStatusHT[pdaManualOperationChanged]).Status != loKeySelectValue))
                     {
                         send = true;
                     }
@@ -788,7 +788,7 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
             {
                 updatingEquipmentStatus = true;
 
-                ManualEquipmentStatus mEqSt = new ManualEquipmentStatus(ln_TemporaryVariable, pdaManualOperationChanged, (int)nudTankNo.Value);
+                ManualEquipmentStatus mEqSt = new ManualEquipmentStatus(loKeySelectValue, pdaManualOperationChanged, (int)nudTankNo.Value);
 
                 lock (currentlyChangingManualEquipmentStatusHT.SyncRoot)
                 {

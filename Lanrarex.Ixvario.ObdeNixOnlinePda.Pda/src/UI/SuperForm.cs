@@ -561,10 +561,10 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.UI
 						if (settingsMenuItem.Name == this.miOnline.Name) {
 							// Every status other than Offline, including the two disconnected
 							// variants, checks Online.
-							settingsMenuItem.Checked = (PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Offline) ? false : true;
+							settingsMenuItem.Checked = PdaController_BW.Instance.ActualNetworkStatus != NetworkStatus.Offline;
 						}
 						else if (settingsMenuItem.Name == this.miOffline.Name) {
-							settingsMenuItem.Checked = (PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Offline) ? true : false;
+							settingsMenuItem.Checked = PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Offline;
 						}
 					}
 				}
