@@ -142,15 +142,31 @@ namespace OnlinePda.Tests
 			Assert.True(isChecked(form, "miOffline"));
 			Assert.False(isChecked(form, "miOnline"));
 
-			Timer logOffTimer = PdaFixture.Field<Timer>(PdaController_BW.Instance, "logOffTimer");
+			System.Reflection.FieldInfo lastAction = typeof(PdaController_BW).GetField("lastUserActionDateTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			lastAction.SetValue(PdaController_BW.Instance, DateTime.MinValue);
 			clickSettingsItem(form, "miOnline");
 			Assert.True(PdaFixture.WaitFor(() => PdaController_BW.Instance.ActualNetworkStatus == NetworkStatus.Online));
 			Assert.True(isChecked(form, "miOnline"));
-			// Going online again logs back on silently, and the new log-off timer replaces the old.
+			// Going online again logs back on silently on a worker thread and restarts the log-off clock.
 			Assert.True(PdaFixture.WaitFor(() => PdaController_BW.Instance.LoggedOnPdb));
-			Assert.True(PdaFixture.WaitFor(() => PdaFixture.Field<Timer>(PdaController_BW.Instance, "logOffTimer") != logOffTimer));
-			Assert.False(logOffTimer.Enabled);
+			Assert.True(PdaFixture.WaitFor(() => (DateTime)lastAction.GetValue(PdaController_BW.Instance) != DateTime.MinValue));
 			Assert.Equal((int)NetworkStatus.Online, PdaSettingsHolder_BC.Instance.getPdaSetting(PdaSettingsType.NetworkStatus).EnumValue);
+
+			// The log-off timer the program then holds still ticks on the UI thread and logs off.
+			System.Threading.Thread.Sleep(1500);
+			PdaSettingsHolder_BC.Instance.UpdateAutoLogOffTimePdaSetting(AutoLogOffTime.Five_Mins);
+			try
+			{
+				lastAction.SetValue(PdaController_BW.Instance, DateTime.Now.AddMinutes(-6));
+				Assert.True(PdaFixture.WaitFor(() => !PdaController_BW.Instance.LoggedOnPdb));
+				bool logOnShown = false;
+				PdaFixture.Ui(delegate { logOnShown = PdaController_BW.Instance.LogOnForm.Visible; });
+				Assert.True(logOnShown);
+			}
+			finally
+			{
+				PdaSettingsHolder_BC.Instance.UpdateAutoLogOffTimePdaSetting(AutoLogOffTime.None);
+			}
 		}
 
 		[Fact]

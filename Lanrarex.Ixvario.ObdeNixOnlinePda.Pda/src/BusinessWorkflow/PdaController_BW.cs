@@ -707,8 +707,11 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.Pda.BusinessWorkflow
 		{
 			this.lastUserActionDateTime = DateTime.Now;
 
-			//A log on again, e.g. when the connection is back, replaces the running timer
-			this.stopLogOffTimer();
+			//A log on again, e.g. when the connection is back on a worker thread, keeps the running timer
+			if (logOffTimer != null)
+			{
+				return;
+			}//end if
 			logOffTimer = new System.Windows.Forms.Timer();
 			logOffTimer.Tick +=new EventHandler(logOffTimer_Tick);
 			logOffTimer.Interval = 5000;//check clock 5 seconds
